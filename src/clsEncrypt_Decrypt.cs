@@ -1,0 +1,48 @@
+using System;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using System.IO;
+using System.Data.SqlClient;
+using System.Security.Cryptography;
+using Microsoft.Win32;
+using System.Net.Mail;
+namespace Employee_Attendance_Management
+{
+    class clsEncrypt_Decrypt
+    { // Start of clsEncrypt_Decrypt
+        #region Encrypt and Decrypt Functions
+
+        public string EncryptString(string ClearText)
+        {
+            //Default Key and Vector
+            byte[] Key = ASCIIEncoding.ASCII.GetBytes("CHANGE_ME_IV_16B");
+            byte[] Vector = ASCIIEncoding.ASCII.GetBytes("CHANGE_ME_KEY_32_BYTES_PLACEHOLD");
+            byte[] scr1 = System.Text.Encoding.UTF8.GetBytes(ClearText);
+
+            SymmetricAlgorithm ERijndael = SymmetricAlgorithm.Create();
+            MemoryStream EMemoryStream = new MemoryStream();
+            CryptoStream ECryptoStream = new CryptoStream(EMemoryStream, ERijndael.CreateEncryptor(Vector, Key), CryptoStreamMode.Write);
+            ECryptoStream.Write(scr1, 0, scr1.Length);
+            ECryptoStream.Close();
+            return Convert.ToBase64String(EMemoryStream.ToArray());
+        }
+
+        public string DecryptString(string EncryptedText)
+        {
+            //Default Key and Vector
+            byte[] Key = ASCIIEncoding.ASCII.GetBytes("CHANGE_ME_IV_16B");
+            byte[] Vector = ASCIIEncoding.ASCII.GetBytes("CHANGE_ME_KEY_32_BYTES_PLACEHOLD");
+            byte[] EncryptedData = Convert.FromBase64String(EncryptedText);
+            MemoryStream DMemoryStream = new MemoryStream();
+            SymmetricAlgorithm DRijndael = SymmetricAlgorithm.Create();
+            CryptoStream DCryptoStream = new CryptoStream(DMemoryStream, DRijndael.CreateDecryptor(Vector, Key), CryptoStreamMode.Write);
+            DCryptoStream.Write(EncryptedData, 0, EncryptedData.Length);
+            DCryptoStream.Close();
+            return (System.Text.Encoding.UTF8.GetString(DMemoryStream.ToArray()));
+        }
+
+
+        #endregion
+    } // End of clsEncrypt_Decrypt
+}// End of Namespace
