@@ -1,3 +1,4 @@
+using System;
 namespace Employee_Attendance_Management
 {
     #region Entities

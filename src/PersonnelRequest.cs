@@ -1,4 +1,3 @@
-using Crystal_Report_template;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Employee_Attendance_Management.Model;
 using System.Data.Entity;
 
 namespace Employee_Attendance_Management
