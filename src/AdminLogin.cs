@@ -289,8 +289,8 @@ namespace Employee_Attendance_Management
             switch (field)
             {
                 case "VacationDays_Allocated":
-                    int testValue4 = 0;
-                    if (int.TryParse(fieldValue, out testValue4) == true)
+                    Int16 testValue4 = 0;
+                    if (Int16.TryParse(fieldValue, out testValue4) == true)
                     {
                         placeHolden16 = Convert.ToInt16(fieldValue);
                     }

@@ -24,6 +24,8 @@ namespace Employee_Attendance_Management
             this.lblSignedIn = new System.Windows.Forms.Label();
             this.grpModules = new System.Windows.Forms.GroupBox();
             this.btnEmployeesPresence = new System.Windows.Forms.Button();
+            this.btnEmployeeRequests = new System.Windows.Forms.Button();
+            this.btnVacationFiscalPeriod = new System.Windows.Forms.Button();
             this.grpSignIn.SuspendLayout();
             this.grpModules.SuspendLayout();
             this.SuspendLayout();
@@ -90,6 +92,8 @@ namespace Employee_Attendance_Management
             // grpModules
             // 
             this.grpModules.Controls.Add(this.btnEmployeesPresence);
+            this.grpModules.Controls.Add(this.btnEmployeeRequests);
+            this.grpModules.Controls.Add(this.btnVacationFiscalPeriod);
             this.grpModules.Location = new System.Drawing.Point(12, 102);
             this.grpModules.Name = "grpModules";
             this.grpModules.Size = new System.Drawing.Size(560, 60);
@@ -106,6 +110,24 @@ namespace Employee_Attendance_Management
             this.btnEmployeesPresence.TabIndex = 5;
             this.btnEmployeesPresence.Text = "Employees Presence";
             this.btnEmployeesPresence.Click += new System.EventHandler(this.btnEmployeesPresence_Click);
+            // 
+            // btnEmployeeRequests
+            // 
+            this.btnEmployeeRequests.Location = new System.Drawing.Point(190, 22);
+            this.btnEmployeeRequests.Name = "btnEmployeeRequests";
+            this.btnEmployeeRequests.Size = new System.Drawing.Size(170, 26);
+            this.btnEmployeeRequests.TabIndex = 6;
+            this.btnEmployeeRequests.Text = "Employee Requests";
+            this.btnEmployeeRequests.Click += new System.EventHandler(this.btnEmployeeRequests_Click);
+            // 
+            // btnVacationFiscalPeriod
+            // 
+            this.btnVacationFiscalPeriod.Location = new System.Drawing.Point(370, 22);
+            this.btnVacationFiscalPeriod.Name = "btnVacationFiscalPeriod";
+            this.btnVacationFiscalPeriod.Size = new System.Drawing.Size(170, 26);
+            this.btnVacationFiscalPeriod.TabIndex = 7;
+            this.btnVacationFiscalPeriod.Text = "Vacation Fiscal Period";
+            this.btnVacationFiscalPeriod.Click += new System.EventHandler(this.btnVacationFiscalPeriod_Click);
             // 
             // frmAdmin
             // 
@@ -136,5 +158,7 @@ namespace Employee_Attendance_Management
         private System.Windows.Forms.Label lblSignedIn;
         private System.Windows.Forms.GroupBox grpModules;
         private System.Windows.Forms.Button btnEmployeesPresence;
+        private System.Windows.Forms.Button btnEmployeeRequests;
+        private System.Windows.Forms.Button btnVacationFiscalPeriod;
     }
 }

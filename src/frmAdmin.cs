@@ -42,6 +42,7 @@ namespace Employee_Attendance_Management
             this.grpSignIn.Enabled = false;
             this.lblSignedIn.Text = "Signed in: " + admin.FIRST_NAME + " " + admin.LAST_NAME + " (" + admin.ADMIN_ID + ")";
             this.grpModules.Visible = true;
+            this.InitializeReportChoices();
         }
 
         private void btnEmployeesPresence_Click(object sender, EventArgs e)
@@ -49,6 +50,20 @@ namespace Employee_Attendance_Management
             frmViewEmployee_Presence presenceForm = frmViewEmployee_Presence.GetInstance();
             presenceForm.Show();
             presenceForm.BringToFront();
+        }
+
+        private void btnEmployeeRequests_Click(object sender, EventArgs e)
+        {
+            frmEmployeeRequestList requestListForm = frmEmployeeRequestList.GetInstance();
+            requestListForm.Show();
+            requestListForm.BringToFront();
+        }
+
+        private void btnVacationFiscalPeriod_Click(object sender, EventArgs e)
+        {
+            frmVacation_FiscalPeriod fiscalPeriodForm = frmVacation_FiscalPeriod.GetInstance();
+            fiscalPeriodForm.Show();
+            fiscalPeriodForm.BringToFront();
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
 
@@ -45,6 +46,35 @@ namespace Employee_Attendance_Management
         {
             // First show lists open requests with no last-name filter.
             LoadEmployees_RequestList("O","");
+        }
+
+        /// <summary>
+        /// Lists the requests with the status whose employee's last name contains strLastName (all
+        /// of them when it is empty), newest first.
+        /// </summary>
+        private void LoadEmployees_RequestList(string strStatus, string strLastName)
+        {
+            EAMEntities context = new EAMEntities();
+            List<EmployeeRequestList_TextRepresentations> requestList =
+                (from pr in context.PERSONNEL_REQUEST
+                 join emp in context.EMPLOYEEs on pr.USER_ID equals emp.USER_ID
+                 where pr.STATUS == strStatus && emp.LAST_NAME.Contains(strLastName)
+                 orderby pr.DATE_REQUEST_SENT descending
+                 select new EmployeeRequestList_TextRepresentations
+                 {
+                     RequestID = pr.REQUEST_ID,
+                     FullName = emp.FIRST_NAME + " " + emp.LAST_NAME,
+                     RequestType = pr.REQUEST_TYPE,
+                     Notes = pr.NOTES,
+                     DateRequestSent = pr.DATE_REQUEST_SENT,
+                     Approved = pr.APPROVED,
+                     ApprovedBy = pr.APPROVED_BY,
+                     DateApproved = pr.DATE_APPROVED,
+                     Status = pr.STATUS
+                 }).ToList();
+
+            this.dataGridView_EmployeeRequests.DataSource = requestList;
+            SetDateGridView_DisplayProperties();
         }
 
         /// <summary>

@@ -67,5 +67,25 @@ namespace Employee_Attendance_Management
                 Close();
             }
         }
+
+        /// <summary>
+        /// Builds the report that strReportType names: "Employee_TimeLog", "Department_TimeLog" or
+        /// "Employee_IdCard".
+        /// </summary>
+        private void LoadRefresh_ReportType()
+        {
+            switch (strReportType)
+            {
+                case "Employee_TimeLog":
+                    Employee_TimeLog_ReportLoad();
+                    break;
+                case "Department_TimeLog":
+                    Department_TimeLog_ReportLoad();
+                    break;
+                case "Employee_IdCard":
+                    Employee_IdCard_Load();
+                    break;
+            }
+        }
     }
 }

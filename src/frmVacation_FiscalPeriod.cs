@@ -50,6 +50,9 @@ namespace Employee_Attendance_Management
         {
             try
             {
+                // A cell still being edited (e.g. a check box just clicked before closing) is
+                // committed first, so its new value is the one saved.
+                this.dataGridView_VacationFiscalPeriod.EndEdit();
 
                 // With no current cell this throws, and the catch below shows the failure message.
                 DataGridViewRow row = this.dataGridView_VacationFiscalPeriod.CurrentCell.OwningRow;
