@@ -1,17 +1,8 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 namespace Employee_Attendance_Management.Tests
 {
-    /// <summary>Reads one column of a query that projects to an anonymous type.</summary>
-    static class Projection
-    {
-        public static List<object> Col(IQueryable q, string name) =>
-            ((IEnumerable)q).Cast<object>().Select(o => o.GetType().GetProperty(name).GetValue(o)).ToList();
-    }
-
     public class AdminTests
     {
         [Fact]
@@ -25,9 +16,9 @@ namespace Employee_Attendance_Management.Tests
                 int row = Convert.ToInt32(Db.Sql("SELECT ROW_ID FROM ADMIN_LOGIN WHERE ADMIN_ID='jsmith'"));
                 AdminLogin.Admin_FieldInputCheck(new[] { "jsmith", "pw2", "Janet", "Smith", "j@x.com" }, row);
                 var admin = new AdminLogin();
-                Assert.Equal(new object[] { "admin", "jsmith" }, Projection.Col(admin.FillAll(), "ADMIN_ID"));
-                Assert.Equal(new object[] { "pw2" }, Projection.Col(admin.FillBy_FName_Search("ane"), "ADMIN_PW"));
-                Assert.Equal(new object[] { "Janet" }, Projection.Col(admin.FillBy_LName_Search("mit"), "FIRST_NAME"));
+                Assert.Equal(new[] { "admin", "jsmith" }, Db.Col(admin.FillAll(), "ADMIN_ID"));
+                Assert.Equal(new[] { "pw2" }, Db.Col(admin.FillBy_FName_Search("ane"), "ADMIN_PW"));
+                Assert.Equal(new[] { "Janet" }, Db.Col(admin.FillBy_LName_Search("mit"), "FIRST_NAME"));
                 admin.DeleteAdmin("jsmith");
                 Assert.False(AdminLogin.AdminIdExist("jsmith"));
                 Assert.Empty(boxes.Texts);

@@ -68,8 +68,8 @@ namespace Employee_Attendance_Management.Tests
                 Assert.Equal("Start time: " + start.ToShortTimeString() + " Finish time: " + finish.AddHours(1).ToShortTimeString(),
                     Department.GetDept_StartFinish_Times("Parts"));
                 var dept = new Department();
-                Assert.Equal(new object[] { "Global", "Parts" }, Projection.Col(dept.GetDepartments(), "DEPARTMENT_NAME"));
-                Assert.Equal(new object[] { "Parts" }, Projection.Col(dept.GetDepartments_GlobalExclude(), "DEPARTMENT_NAME"));
+                Assert.Equal(new[] { "Global", "Parts" }, Db.Col(dept.GetDepartments(), "DEPARTMENT_NAME"));
+                Assert.Equal(new[] { "Parts" }, Db.Col(dept.GetDepartments_GlobalExclude(), "DEPARTMENT_NAME"));
                 dept.DeleteDept(row);
                 Assert.False(Department.DeptNameDuplicate("Parts"));
                 Department.Dept_FieldInputCheck(new string('d', 60), null, null);

@@ -20,7 +20,7 @@ namespace Employee_Attendance_Management.Tests
                 var sp = new StateProvince();
                 Assert.Equal(new[] { "Ontario", "Quebec" }, sp.GetStateProvince_FullName());
                 Assert.Equal(new[] { "ON", "QC" }, sp.GetStateProvince_Abbrv());
-                Assert.Equal(new object[] { "ON", "QC" }, Projection.Col(sp.GetStateProvince(), "STATE_PROV_ABBR"));
+                Assert.Equal(new[] { "ON", "QC" }, Db.Col(sp.GetStateProvince(), "STATE_PROV_ABBR"));
                 sp.DeleteStateProvince(row);
                 Assert.False(StateProvince.StateProvinceDuplicate("Quebec"));
                 Assert.Empty(boxes.Texts);
@@ -60,7 +60,7 @@ namespace Employee_Attendance_Management.Tests
                 Assert.Equal("Vacation", TypeAbsence.Get_TypeAbsenceDescription("Vacation"));
                 Assert.Equal(4m, TypeAbsence.Get_TypeAbsence_HoursApproved("Sick day"));
                 var ta = new TypeAbsence();
-                Assert.Equal(new object[] { "SCK", "VAC" }, Projection.Col(ta.GetTypeAbsences(), "ABSENCE_ID"));
+                Assert.Equal(new[] { "SCK", "VAC" }, Db.Col(ta.GetTypeAbsences(), "ABSENCE_ID"));
                 Assert.Equal(new[] { "Sick day", "Vacation" }, ta.GetTypeAbsencesDescription());
                 ta.DeleteAbsenceType(row);
                 Assert.False(TypeAbsence.TypeAbsenceDuplicate("SCK"));

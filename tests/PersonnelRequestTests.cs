@@ -88,7 +88,7 @@ namespace Employee_Attendance_Management.Tests
             Req("R1", "Vacation Day", "jdoe", "N");
             Req("R2", "Sick Day", "jdoe", "Y");
             Req("R3", "Vacation Day", "jroe", "Y");
-            Assert.Equal(new[] { "R2", "R1" }, QueryRows.Col(new PersonnelRequest().FillAll_PersonalRequest("jdoe"), "REQUEST_ID"));
+            Assert.Equal(new[] { "R2", "R1" }, Db.Col(new PersonnelRequest().FillAll_PersonalRequest("jdoe"), "REQUEST_ID"));
             Assert.Equal(2L, PersonnelRequest.EmployeeRequest_NumberCount("jdoe"));
             Assert.Equal(new[] { "Sick Day", "jdoe", "", "" }, new[] { PersonnelRequest.Get_RequestType("R2"), PersonnelRequest.Get_UserId("R2"), PersonnelRequest.Get_RequestType(""), PersonnelRequest.Get_UserId(null) });
             Assert.False(PersonnelRequest.GetRequest_AprrovalStatus("R1", "jdoe"));

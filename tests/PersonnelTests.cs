@@ -4,17 +4,6 @@ using System.Linq;
 using Xunit;
 namespace Employee_Attendance_Management.Tests
 {
-    internal static class QueryRows
-    {
-        /// <summary>The named column of each row a bound query yields.</summary>
-        public static string[] Col(IQueryable query, string name)
-        {
-            var values = new List<string>();
-            foreach (object row in query) values.Add(Convert.ToString(row.GetType().GetProperty(name).GetValue(row)));
-            return values.ToArray();
-        }
-    }
-
     public class PersonnelTests
     {
         public PersonnelTests() { Db.Reset(); }
@@ -38,7 +27,7 @@ namespace Employee_Attendance_Management.Tests
             var e = new PersonnelBO().FillByPrimaryKey("jdoe");
             Assert.Equal(new object[] { "pw", "John", "Doe", "Sales", "Active", "Clerk", "Office", "1 Main St", "", "Springfield", "IL", "62701", "j@x.com", "555-1", "", "note", (short)15, "O" },
                 new object[] { e.PASSWORD, e.FIRST_NAME, e.LAST_NAME, e.DEPARTMENT, e.STATUS, e.POSITION_TITLE, e.GROUP_POSITION, e.STREET_ADDRESS1, e.STREET_ADDRESS2, e.CITY, e.STATE_PROVINCE, e.ZIP_POSTAL_CODE, e.EMAIL, e.PHONE1, e.PHONE2, e.NOTES, e.VACATION_DAYS_ALLOCATED, e.PRESENCE });
-            Assert.Equal(new[] { "O" }, QueryRows.Col(new PersonnelBO().GetAll_Employees_PresenceStatus(), "PresenceStatus"));
+            Assert.Equal(new[] { "O" }, Db.Col(new PersonnelBO().GetAll_Employees_PresenceStatus(), "PresenceStatus"));
         }
 
         [Fact]
@@ -140,11 +129,11 @@ namespace Employee_Attendance_Management.Tests
             Emp("abel", "Ann", "Abel", "Active");
             Emp("zed", "Jo", "Zed", "Inactive");
             var bo = new PersonnelBO();
-            Assert.Equal(new[] { "zed", "jdoe" }, QueryRows.Col(bo.FillBy_FName_Search("jo"), "UserID"));
-            Assert.Equal(new[] { "abel", "jdoe", "zed" }, QueryRows.Col(bo.FillBy_LName_Search("e"), "UserID"));
-            Assert.Equal(new[] { "jdoe", "zed" }, QueryRows.Col(bo.FillBy_UserId_Search("d"), "UserID"));
-            Assert.Equal(new[] { "abel", "jdoe" }, QueryRows.Col(bo.FillAll("Active"), "UserID"));
-            Assert.Equal(new[] { "Active", "Inactive" }, QueryRows.Col(bo.GetStatus(), "Status"));
+            Assert.Equal(new[] { "zed", "jdoe" }, Db.Col(bo.FillBy_FName_Search("jo"), "UserID"));
+            Assert.Equal(new[] { "abel", "jdoe", "zed" }, Db.Col(bo.FillBy_LName_Search("e"), "UserID"));
+            Assert.Equal(new[] { "jdoe", "zed" }, Db.Col(bo.FillBy_UserId_Search("d"), "UserID"));
+            Assert.Equal(new[] { "abel", "jdoe" }, Db.Col(bo.FillAll("Active"), "UserID"));
+            Assert.Equal(new[] { "Active", "Inactive" }, Db.Col(bo.GetStatus(), "Status"));
         }
 
         [Fact]

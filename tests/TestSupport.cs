@@ -48,6 +48,12 @@ namespace Employee_Attendance_Management.Tests
             }
         }
 
+        /// <summary>The named column of each row a bound query yields.</summary>
+        public static string[] Col(IQueryable query, string name)
+        {
+            return ((System.Collections.IEnumerable)query).Cast<object>().Select(row => Convert.ToString(row.GetType().GetProperty(name).GetValue(row))).ToArray();
+        }
+
         private static string Root()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
