@@ -336,7 +336,9 @@ namespace Employee_Attendance_Management
                 context.SaveChanges();
 
                 decimal decStandardWorkDay = new decimal(0);
-                decimal decLunchBreak = LunchBreak.GetLunchBreak_Time();
+                // With paid lunch the department's standard day already holds the lunch, so no
+                // lunch minutes are taken off the time worked.
+                decimal decLunchBreak = LunchBreak.GetPaid_LunchBreak_Setting() ? 0 : LunchBreak.GetLunchBreak_Time();
                 // This is the minimum span in minutes before any standard-day credit applies. The
                 // helper returns hours, so it is scaled by 60.
                 decimal decHrsWorked = LunchBreak.GetHoursWorked_LunchApplicable() * 60;

@@ -137,7 +137,7 @@ namespace Employee_Attendance_Management
 
         /// <summary>
         /// Accrued days are allocation divided by 12 times months since the fiscal start month,
-        /// ignoring years. For 15 days allocated, a March start and now in July: 15 / 12 × 4 = 5.
+        /// counted across years. For 15 days allocated, a March start and now in July: 15 / 12 × 4 = 5.
         /// </summary>
         public static decimal GetVacationDays_Accrued(string employeeID)
         {
@@ -150,9 +150,10 @@ namespace Employee_Attendance_Management
             // Get Vacation Days Account per month
             decimal get_VacDays_perMonth = Convert.ToDecimal(get_VacationDaysAlloc.VACATION_DAYS_ALLOCATED) / 12;
 
-            // Get Total Days Accrued (Current Month - FiscalStart Month)
+            // Get Total Months Accrued (Current Month - FiscalStart Month, across years)
+            DateTime fiscalStart = GetVacation_FiscalStart();
             decimal get_MonthsAccrued = Convert.ToDecimal(
-                                 DateTime.Now.Month - GetVacation_FiscalStart().Month);
+                                 12 * (DateTime.Now.Year - fiscalStart.Year) + DateTime.Now.Month - fiscalStart.Month);
 
             // Compute Vacation Days Accrued per month of Vacation Days Allocated
             returnValue = get_VacDays_perMonth * get_MonthsAccrued;

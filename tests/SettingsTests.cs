@@ -76,9 +76,9 @@ namespace Employee_Attendance_Management.Tests
         {
             Db.Reset();
             Db.Sql("INSERT INTO EMPLOYEE (USER_ID, FIRST_NAME, LAST_NAME, PASSWORD, DEPARTMENT, STATUS, VACATION_DAYS_ALLOCATED) VALUES ('JDOE', 'John', 'Doe', 'x', 'Sales', 'Active', 24)");
-            Db.Sql("UPDATE VACATION_FISCAL_PERIOD SET VACATION_FISCAL_START=@p0", new DateTime(DateTime.Now.Year, 1, 1));
-            // 24 days a year are 2 a month, for each month since January
-            Assert.Equal(2m * (DateTime.Now.Month - 1), Vacation_FiscalPeriod.GetVacationDays_Accrued("jdoe"));
+            Db.Sql("UPDATE VACATION_FISCAL_PERIOD SET VACATION_FISCAL_START=@p0", new DateTime(DateTime.Now.Year - 1, 12, 1));
+            // 24 days a year are 2 a month, for each month since last December
+            Assert.Equal(2m * DateTime.Now.Month, Vacation_FiscalPeriod.GetVacationDays_Accrued("jdoe"));
         }
     }
 }

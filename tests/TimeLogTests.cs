@@ -38,12 +38,15 @@ namespace Employee_Attendance_Management.Tests
         }
 
         [Theory]
-        [InlineData("16:30", 494, 0)]   // 16 min short: outside the grace time
-        [InlineData("12:00", 360, 0)]   // 3.5 h day worked, but not past the 6 h lunch threshold
-        [InlineData("12:00", 361, 3.5)]
-        public void ClockOutCreditsTheDayOnlyPastTheThresholdAndWithinGrace(string finish, int minutes, double credit)
+        [InlineData("16:30", 494, 0, false)]   // 16 min short: outside the grace time
+        [InlineData("12:00", 360, 0, false)]   // 3.5 h day worked, but not past the 6 h lunch threshold
+        [InlineData("12:00", 361, 3.5, false)]
+        [InlineData("16:45", 525, 8.75, true)] // paid lunch: the full 8.75 h shift, lunch inside it
+        [InlineData("16:45", 509, 0, true)]    // paid lunch: 16 min short
+        public void ClockOutCreditsTheDayOnlyPastTheThresholdAndWithinGrace(string finish, int minutes, double credit, bool paidLunch)
         {
             Employee(finish);
+            Db.Sql("UPDATE LUNCH_BREAK SET PAID_LUNCH_BREAK = @p0", paidLunch);
             long id = Log("JDOE", In, null, null);
             using (var boxes = new MessageBoxes())
             {
