@@ -5,39 +5,11 @@ using System.Windows.Forms;
 namespace Employee_Attendance_Management
 {
     /// <summary>
-    /// Grid cell holding a date, shown as a short date and edited with a date picker.
+    /// Grid cell holding a date, shown as a short date and edited with a date picker: a
+    /// CalendarCell1 built for the date only.
     /// </summary>
-    public class CalendarCell : DataGridViewTextBoxCell
+    public class CalendarCell : CalendarCell1
     {
-        public CalendarCell()
-            : base()
-        {
-            this.Style.Format = "d";
-        }
-
-        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
-        {
-            // The base is not called: Mono's text-box cell would put its own text box in place of
-            // the date picker.
-            CalendarEditingControl ctl = DataGridView.EditingControl as CalendarEditingControl;
-            ctl.Format = DateTimePickerFormat.Short;
-            ctl.SetValue(this.Value);
-        }
-
-        public override Type EditType
-        {
-            get { return typeof(CalendarEditingControl); }
-        }
-
-        public override Type ValueType
-        {
-            get { return typeof(DateTime); }
-        }
-
-        public override object DefaultNewRowValue
-        {
-            get { return DateTime.Now; }
-        }
     }
 
     /// <summary>
@@ -71,7 +43,8 @@ namespace Employee_Attendance_Management
 
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
-            // The base is not called (see CalendarCell).
+            // The base is not called: Mono's text-box cell would put its own text box in place of
+            // the date picker.
             CalendarEditingControl ctl = DataGridView.EditingControl as CalendarEditingControl;
             if (strDisplay == "dateTime")
             {
