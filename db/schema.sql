@@ -8,7 +8,7 @@ CREATE TABLE ADMIN_LOGIN (
     ADMIN_ID        VARCHAR(25) NOT NULL,
     FIRST_NAME      VARCHAR(45) NULL,
     LAST_NAME       VARCHAR(45) NULL,
-    ADMIN_PW        VARCHAR(255) NULL,           -- 50-char limit; room for the encrypted form (max 216 chars)
+    ADMIN_PW        VARCHAR(255) NULL,           -- 50-char limit before hashing; stored as AdminLogin.HashPassword's "salt:hash" (69 chars)
     EMAIL_ADDRESS   VARCHAR(125) NULL,
     TIME_STAMP      DATETIME NULL,
     PRIMARY KEY (ROW_ID),
@@ -245,8 +245,8 @@ VALUES (30, FALSE, 6, 15, 40);
 INSERT INTO VACATION_FISCAL_PERIOD (VACATION_FISCAL_START, VACATION_FISCAL_END, ACCRUED)
 VALUES ('2026-01-01 00:00:00', '2026-12-31 00:00:00', FALSE);
 
--- AdminLogin.AddSaveAdmin stores ADMIN_PW exactly as given (no encryption), so the password is plain 'admin'.
+-- AdminLogin.AddSaveAdmin stores ADMIN_PW as a salted hash (AdminLogin.HashPassword); this one is of the password 'admin'.
 INSERT INTO ADMIN_LOGIN (ADMIN_ID, FIRST_NAME, LAST_NAME, ADMIN_PW, EMAIL_ADDRESS, TIME_STAMP)
-VALUES ('admin', 'System', 'Administrator', 'admin', NULL, CURRENT_TIMESTAMP);
+VALUES ('admin', 'System', 'Administrator', 'e5ow0/hcTN0XMZLKt2wyTA==:9b+bNPqsk9XTNFhEuw6KppRwlNMtOphih06udxdVN3c=', NULL, CURRENT_TIMESTAMP);
 
 INSERT INTO ADMIN_DEPARTMENTS (ADMIN_ID, DEPARTMENT) VALUES ('admin', 'Global');

@@ -6,6 +6,7 @@ using System.Data;
 using System.Data.Objects;
 using System.Data.Objects.DataClasses;
 using System.Data.EntityClient;
+using System.Security.Cryptography;
 
 namespace Employee_Attendance_Management
 {
@@ -139,7 +140,7 @@ namespace Employee_Attendance_Management
                     newInputAdmin.ADMIN_ID = AdminID;
                     newInputAdmin.FIRST_NAME = FirstName;
                     newInputAdmin.LAST_NAME = LastName;
-                    newInputAdmin.ADMIN_PW = AdminPassword;
+                    newInputAdmin.ADMIN_PW = HashPassword(AdminPassword);
                     newInputAdmin.EMAIL_ADDRESS = EmailAddress;
                     newInputAdmin.TIME_STAMP = System.DateTime.Now;
 
@@ -157,7 +158,7 @@ namespace Employee_Attendance_Management
                         adminToUpdate.ADMIN_ID = AdminID;
                         adminToUpdate.FIRST_NAME = FirstName;
                         adminToUpdate.LAST_NAME = LastName;
-                        adminToUpdate.ADMIN_PW = AdminPassword;
+                        adminToUpdate.ADMIN_PW = HashPassword(AdminPassword);
                         adminToUpdate.EMAIL_ADDRESS = EmailAddress;
                         context.SaveChanges();
                     }
@@ -196,7 +197,7 @@ namespace Employee_Attendance_Management
             try
             {
                 IQueryable query = from a in context.ADMIN_LOGIN.OrderBy(a => a.FIRST_NAME).Where(a => a.FIRST_NAME.Contains(strName))
-                                   select new { a.ADMIN_ID, a.ADMIN_PW, a.FIRST_NAME, a.LAST_NAME, a.EMAIL_ADDRESS };
+                                   select new { a.ADMIN_ID, a.FIRST_NAME, a.LAST_NAME, a.EMAIL_ADDRESS };
                 return query;
 
             }
@@ -216,7 +217,7 @@ namespace Employee_Attendance_Management
             try
             {
                 IQueryable query = from a in context.ADMIN_LOGIN.OrderBy(a => a.LAST_NAME).Where(a => a.LAST_NAME.Contains(strName))
-                                   select new { a.ADMIN_ID, a.ADMIN_PW, a.FIRST_NAME, a.LAST_NAME, a.EMAIL_ADDRESS };
+                                   select new { a.ADMIN_ID, a.FIRST_NAME, a.LAST_NAME, a.EMAIL_ADDRESS };
                 return query;
 
             }
@@ -240,7 +241,6 @@ namespace Employee_Attendance_Management
                                         a => new
                                         {
                                             a.ADMIN_ID,
-                                            a.ADMIN_PW,
                                             a.FIRST_NAME,
                                             a.LAST_NAME,
                                             a.EMAIL_ADDRESS
@@ -276,6 +276,33 @@ namespace Employee_Attendance_Management
             }
 
             return duplicateId;
+        }
+        #endregion
+
+        #region Password hashing
+        //the password is stored as a salted PBKDF2 hash, "salt:hash" in base64; an empty password stays null
+        public static string HashPassword(string password, string salt = null)
+        {
+            if (password == null)
+            {
+                return null;
+            }
+
+            byte[] saltBytes = salt == null ? new byte[16] : Convert.FromBase64String(salt);
+            if (salt == null)
+            {
+                new RNGCryptoServiceProvider().GetBytes(saltBytes);
+            }
+
+            byte[] hash = new Rfc2898DeriveBytes(password, saltBytes, 10000, HashAlgorithmName.SHA256).GetBytes(32);
+            return Convert.ToBase64String(saltBytes) + ":" + Convert.ToBase64String(hash);
+        }
+
+        //true when the password gives the stored hash with the stored salt
+        public static bool PasswordMatches(string password, string storedHash)
+        {
+            string[] parts = (storedHash ?? string.Empty).Split(':');
+            return parts.Length == 2 && HashPassword(password, parts[0]) == storedHash;
         }
         #endregion
 

@@ -193,11 +193,10 @@ namespace Employee_Attendance_Management
         {
             EAMEntities companyInfo = new EAMEntities();
             // Takes whichever row the database returns first, with no ordering, so with several
-            // company rows the name is not fixed. With no rows, fetch is null and the next line
-            // throws.
+            // company rows the name is not fixed. With no rows the name is empty.
             COMPANY_INFO fetch = companyInfo.COMPANY_INFO.Select(c => c).FirstOrDefault();
 
-            return fetch.COMPANY_NAME;
+            return fetch == null ? string.Empty : fetch.COMPANY_NAME;
         }
         
         //Field Input check

@@ -234,10 +234,9 @@ namespace Employee_Attendance_Management
 
 
             // Convert.ToDateTime turns a null time into DateTime.MinValue, which shows as
-            // midnight. If no department has this name, the query returns null and this line
-            // throws.
-            return "Start time: " + Convert.ToDateTime(queryStartFinish.DEPT_START_TIME).ToShortTimeString() +
-                " Finish time: " + Convert.ToDateTime(queryStartFinish.DEPT_FINISH_TIME).ToShortTimeString();
+            // midnight; so does a department name that no row has.
+            return "Start time: " + Convert.ToDateTime(queryStartFinish?.DEPT_START_TIME).ToShortTimeString() +
+                " Finish time: " + Convert.ToDateTime(queryStartFinish?.DEPT_FINISH_TIME).ToShortTimeString();
         }
 
         public static decimal? GetDept_StandarWorkDay_Hours(string deptName)
@@ -253,14 +252,14 @@ namespace Employee_Attendance_Management
             {
                 // With unpaid lunch, the configured lunch minutes are taken out of the stored day.
                 // For example, 8.5 stored hours and 30 lunch minutes give (510 - 30) / 60 = 8
-                // hours.
-                dayTime = ((query.DEPT_WORKDAY_HOURS * 60) - LunchBreak.GetLunchBreak_Time()) / 60;
+                // hours. A department name that no row has gives null, as a day with no times does.
+                dayTime = ((query?.DEPT_WORKDAY_HOURS * 60) - LunchBreak.GetLunchBreak_Time()) / 60;
             }
             else if (LunchBreak.GetPaid_LunchBreak_Setting() == true) // paid lunch resides within returned amount of hours in DEPT_WORKDAY_HOURS
             {
                 // With paid lunch the stored hours are returned unchanged, because the lunch is
                 // already counted inside them.
-                return dayTime = query.DEPT_WORKDAY_HOURS;
+                return dayTime = query?.DEPT_WORKDAY_HOURS;
             }
 
             return dayTime;
@@ -275,8 +274,8 @@ namespace Employee_Attendance_Management
         {
             Department depart = new Department();
 
-            // An empty name is never assigned, so DepartmentName stays null and the row is still
-            // saved with a null name.
+            // An empty name is never assigned, so DepartmentName stays null and the save is
+            // refused ("Department was not saved.").
             if (fieldStrings.Length > 0 && fieldStrings.Length <= DEPARTMENT_LIMIT)
             {
                 depart.DepartmentName = fieldStrings;

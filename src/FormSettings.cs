@@ -64,11 +64,10 @@ namespace Employee_Attendance_Management
         public static bool FillFormSettings(string formModule, string fieldName)
         {
             EAMEntities context = new EAMEntities();
-            // FirstOrDefault gives null when no row matches, and reading ON_OFF on the next line
-            // then throws.
+            // FirstOrDefault gives null when no row matches, and the setting is then off.
             FORM_SETTINGS settings = context.FORM_SETTINGS.Where(fs => fs.FORM_MODULE == formModule && fs.FIELD_NAME == fieldName).FirstOrDefault();
 
-            return Convert.ToBoolean(settings.ON_OFF);
+            return Convert.ToBoolean(settings?.ON_OFF);
         }
         /// <summary>
         /// Builds a throwaway instance only to carry the flag into SaveFormSettings.

@@ -147,11 +147,10 @@ namespace Employee_Attendance_Management {
         {
             EAMEntities context = new EAMEntities();
             string result = String.Empty;
-            // FirstOrDefault returns null when no name matches, and the next line then throws
-            // NullReferenceException instead of returning an empty string.
+            // FirstOrDefault returns null when no name matches, and the result stays empty.
             STATE_PROVINCE results = context.STATE_PROVINCE.Where(sp => sp.STATE_PROVINCE_NAME == stateProvName).FirstOrDefault();
 
-            result = results.STATE_PROV_ABBR;          
+            if (results != null) result = results.STATE_PROV_ABBR;          
 
             return result;
         }
@@ -160,11 +159,11 @@ namespace Employee_Attendance_Management {
         {
             EAMEntities context = new EAMEntities();
             string result = String.Empty;
-            // When no abbreviation matches, results is null and reading the name throws; with
-            // several matches only the first is used.
+            // When no abbreviation matches, the result stays empty; with several matches only the
+            // first is used.
             STATE_PROVINCE results = context.STATE_PROVINCE.Where(sp => sp.STATE_PROV_ABBR == stateProvAbbrv).FirstOrDefault();
 
-            result = results.STATE_PROVINCE_NAME;            
+            if (results != null) result = results.STATE_PROVINCE_NAME;            
 
             return result;
         }

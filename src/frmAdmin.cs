@@ -30,7 +30,7 @@ namespace Employee_Attendance_Management
             EAMEntities context = new EAMEntities();
             string strAdminID = this.txtAdminID.Text;
             ADMIN_LOGIN admin = context.ADMIN_LOGIN.Where(a => a.ADMIN_ID == strAdminID).ToList()
-                .FirstOrDefault(a => a.ADMIN_PW == this.txtPassword.Text);
+                .FirstOrDefault(a => AdminLogin.PasswordMatches(this.txtPassword.Text, a.ADMIN_PW));
             if (admin == null)
             {
                 MessageBox.Show("The administrator ID or password is incorrect.", "Sign In");

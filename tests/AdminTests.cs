@@ -17,8 +17,12 @@ namespace Employee_Attendance_Management.Tests
                 AdminLogin.Admin_FieldInputCheck(new[] { "jsmith", "pw2", "Janet", "Smith", "j@x.com" }, row);
                 var admin = new AdminLogin();
                 Assert.Equal(new[] { "admin", "jsmith" }, Db.Col(admin.FillAll(), "ADMIN_ID"));
-                Assert.Equal(new[] { "pw2" }, Db.Col(admin.FillBy_FName_Search("ane"), "ADMIN_PW"));
                 Assert.Equal(new[] { "Janet" }, Db.Col(admin.FillBy_LName_Search("mit"), "FIRST_NAME"));
+                // The password is kept hashed, and no list hands it on.
+                string stored = (string)Db.Sql("SELECT ADMIN_PW FROM ADMIN_LOGIN WHERE ADMIN_ID='jsmith'");
+                Assert.True(stored != "pw2" && AdminLogin.PasswordMatches("pw2", stored) && !AdminLogin.PasswordMatches("pw", stored));
+                Assert.All(new[] { admin.FillAll(), admin.FillBy_FName_Search("ane"), admin.FillBy_LName_Search("mit") },
+                    q => Assert.Null(q.ElementType.GetProperty("ADMIN_PW")));
                 admin.DeleteAdmin("jsmith");
                 Assert.False(AdminLogin.AdminIdExist("jsmith"));
                 Assert.Empty(boxes.Texts);
@@ -33,7 +37,8 @@ namespace Employee_Attendance_Management.Tests
             {
                 var f = new[] { new string('i', 30), new string('p', 60), new string('f', 50), new string('l', 50), new string('e', 130) };
                 AdminLogin.Admin_FieldInputCheck(f);
-                Assert.Equal("25,50,45,45,125", Db.Sql("SELECT CONCAT_WS(',', LENGTH(ADMIN_ID), LENGTH(ADMIN_PW), LENGTH(FIRST_NAME), LENGTH(LAST_NAME), LENGTH(EMAIL_ADDRESS)) FROM ADMIN_LOGIN WHERE ADMIN_ID LIKE 'i%'"));
+                Assert.Equal("25,45,45,125", Db.Sql("SELECT CONCAT_WS(',', LENGTH(ADMIN_ID), LENGTH(FIRST_NAME), LENGTH(LAST_NAME), LENGTH(EMAIL_ADDRESS)) FROM ADMIN_LOGIN WHERE ADMIN_ID LIKE 'i%'"));
+                Assert.True(AdminLogin.PasswordMatches(new string('p', 50), (string)Db.Sql("SELECT ADMIN_PW FROM ADMIN_LOGIN WHERE ADMIN_ID LIKE 'i%'")));
                 Assert.Equal(new string('i', 25), f[0]);
                 Assert.Empty(boxes.Texts);
                 AdminLogin.Admin_FieldInputCheck(new[] { "", "pw", "No", "Id", "" });

@@ -13,6 +13,7 @@ namespace Employee_Attendance_Management.Tests
             Db.Reset();
             using (var boxes = new MessageBoxes())
             {
+                Assert.Equal("", CompanyInfo.Get_CompanyName());
                 CompanyInfo.CompanyInfo_FieldInputCheck(Company("Acme"));
                 Assert.Equal("Acme", CompanyInfo.Get_CompanyName());
                 int row = Convert.ToInt32(Db.Sql("SELECT ROW_ID FROM COMPANY_INFO"));
@@ -72,6 +73,8 @@ namespace Employee_Attendance_Management.Tests
                 Assert.Equal(new[] { "Parts" }, Db.Col(dept.GetDepartments_GlobalExclude(), "DEPARTMENT_NAME"));
                 dept.DeleteDept(row);
                 Assert.False(Department.DeptNameDuplicate("Parts"));
+                Assert.Equal("Start time: " + DateTime.MinValue.ToShortTimeString() + " Finish time: " + DateTime.MinValue.ToShortTimeString(),
+                    Department.GetDept_StartFinish_Times("Parts"));
                 Department.Dept_FieldInputCheck(new string('d', 60), null, null);
                 Assert.True(Department.DeptNameDuplicate(new string('d', 50)));
                 Assert.Empty(boxes.Texts);
@@ -87,6 +90,7 @@ namespace Employee_Attendance_Management.Tests
             Db.Sql("UPDATE LUNCH_BREAK SET PAID_LUNCH_BREAK=@p0, LUNCH_BREAK_TIME=30", paidLunch);
             Db.Sql("INSERT INTO DEPARTMENT (DEPARTMENT_NAME, DEPT_START_TIME, DEPT_FINISH_TIME) VALUES ('Sales', '2026-01-05 08:00', '2026-01-05 16:30')");
             Assert.Equal((decimal)hours, Department.GetDept_StandarWorkDay_Hours("Sales"));
+            Assert.Null(Department.GetDept_StandarWorkDay_Hours("Parts"));
         }
     }
 }

@@ -23,6 +23,7 @@ namespace Employee_Attendance_Management.Tests
                 Assert.Equal(new[] { "ON", "QC" }, Db.Col(sp.GetStateProvince(), "STATE_PROV_ABBR"));
                 sp.DeleteStateProvince(row);
                 Assert.False(StateProvince.StateProvinceDuplicate("Quebec"));
+                Assert.Equal(new[] { "", "" }, new[] { StateProvince.StateProvinceAbbrv("Quebec"), StateProvince.StateProvinceFullName("QC") });
                 Assert.Empty(boxes.Texts);
             }
         }

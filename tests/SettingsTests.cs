@@ -15,6 +15,7 @@ namespace Employee_Attendance_Management.Tests
                 Assert.True(FormSettings.FillFormSettings("Employee", "StateProvince"));
                 FormSettings.ToggleDisplay_StateProv_NameAbbrv("Company", "StateProvince", true);
                 Assert.Equal(1L, Db.Sql("SELECT COUNT(*) FROM FORM_SETTINGS"));
+                Assert.False(FormSettings.FillFormSettings("Company", "StateProvince"));
                 Assert.Empty(boxes.Texts);
             }
         }
