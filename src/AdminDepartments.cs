@@ -177,7 +177,7 @@ namespace Employee_Attendance_Management
 
         /// <summary>
         /// Returns the department from the first row found for this administrator. If the
-        /// administrator has no rows, FirstOrDefault gives null and this throws. Mainly useful when
+        /// administrator has no rows, the name is empty. Mainly useful when
         /// AdminManaged_DeptCount is 1.
         /// </summary>
         public static string AdminManaged_DeptName(string adminId)
@@ -187,7 +187,7 @@ namespace Employee_Attendance_Management
                          where ad.ADMIN_ID == adminId
                          select ad).FirstOrDefault();
 
-            return query.DEPARTMENT;
+            return query == null ? string.Empty : query.DEPARTMENT;
         }
 
         /// <summary>

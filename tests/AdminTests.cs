@@ -63,6 +63,7 @@ namespace Employee_Attendance_Management.Tests
                 Assert.Equal(1, AdminDepartments.AdminManaged_DeptCount("jsmith"));
                 Assert.Equal("Sales", AdminDepartments.AdminManaged_DeptName("jsmith"));
                 Assert.Empty(AdminDepartments.GetManaged_DeptNames("nobody"));
+                Assert.Equal("", AdminDepartments.AdminManaged_DeptName("nobody"));
                 Assert.Empty(boxes.Texts);
             }
         }
