@@ -674,6 +674,15 @@ namespace Employee_Attendance_Management
         }
 
         /// <summary>
+        /// The year that WeekOfYearISO8601's week belongs to: the year of the same Thursday.
+        /// </summary>
+        public static int WeekYearISO8601(DateTime date)
+        {
+            int day = (int)System.Globalization.CultureInfo.CurrentCulture.Calendar.GetDayOfWeek(date);
+            return date.AddDays(4 - (day == 0 ? 7 : day)).Year;
+        }
+
+        /// <summary>
         /// fieldStrings holds type of absence at [0] and notes at [1]. fieldDateTime holds in, out
         /// and absent dates at [0..2]. fieldDecimal holds standard hours, extra hours and approved
         /// absent hours at [0..2]. Each decimal must be non-null because .Value is read. With the

@@ -77,8 +77,8 @@ namespace Employee_Attendance_Management
                         // DateTime.MinValue and 0. Work rows therefore get ABSENT_DATE = MinValue,
                         // and absence rows get MinValue for the work dates. WeekYear is keyed on
                         // ABSENT_DATE only when both work dates are null, otherwise on
-                        // WORK_DATE_OUT. The year part is the date's calendar Year, not the ISO
-                        // week-year.
+                        // WORK_DATE_OUT. The year part is the ISO week-year, so a week that spans
+                        // New Year keeps one key.
                         varEmployee_TimeLog_Period.Add(new EmployeeTimeLog_TextRepresentations()
                         {
                             LOG_ID = el.LOG_ID,
@@ -95,7 +95,7 @@ namespace Employee_Attendance_Management
                             ABSENT_HRS_APPROVED = Convert.ToDecimal(el.ABSENT_HRS_APPROVED),
                             ABSENT_DATE = Convert.ToDateTime(el.ABSENT_DATE),
                             OrderByDate = Convert.ToDateTime(el.OrderByDate),
-                            WeekYear = el.WORK_DATE_IN == null && el.WORK_DATE_OUT == null ? Convert.ToString(TimeLog.WeekOfYearISO8601(Convert.ToDateTime(el.ABSENT_DATE))) + "/" + Convert.ToString(Convert.ToDateTime(el.ABSENT_DATE).Year) : Convert.ToString(TimeLog.WeekOfYearISO8601(Convert.ToDateTime(el.WORK_DATE_OUT))) + "/" + Convert.ToString(Convert.ToDateTime(el.WORK_DATE_OUT).Year)
+                            WeekYear = el.WORK_DATE_IN == null && el.WORK_DATE_OUT == null ? Convert.ToString(TimeLog.WeekOfYearISO8601(Convert.ToDateTime(el.ABSENT_DATE))) + "/" + Convert.ToString(TimeLog.WeekYearISO8601(Convert.ToDateTime(el.ABSENT_DATE))) : Convert.ToString(TimeLog.WeekOfYearISO8601(Convert.ToDateTime(el.WORK_DATE_OUT))) + "/" + Convert.ToString(TimeLog.WeekYearISO8601(Convert.ToDateTime(el.WORK_DATE_OUT)))
                         });
 
                     });
@@ -178,7 +178,7 @@ namespace Employee_Attendance_Management
                             ABSENT_HRS_APPROVED = Convert.ToDecimal(el.ABSENT_HRS_APPROVED),
                             ABSENT_DATE = Convert.ToDateTime(el.ABSENT_DATE),
                             OrderByDate = Convert.ToDateTime(el.OrderByDate),
-                            WeekYear = el.WORK_DATE_IN == null && el.WORK_DATE_OUT == null ? Convert.ToString(TimeLog.WeekOfYearISO8601(Convert.ToDateTime(el.ABSENT_DATE))) + "/" + Convert.ToString(Convert.ToDateTime(el.ABSENT_DATE).Year) : Convert.ToString(TimeLog.WeekOfYearISO8601(Convert.ToDateTime(el.WORK_DATE_OUT))) + "/" + Convert.ToString(Convert.ToDateTime(el.WORK_DATE_OUT).Year)
+                            WeekYear = el.WORK_DATE_IN == null && el.WORK_DATE_OUT == null ? Convert.ToString(TimeLog.WeekOfYearISO8601(Convert.ToDateTime(el.ABSENT_DATE))) + "/" + Convert.ToString(TimeLog.WeekYearISO8601(Convert.ToDateTime(el.ABSENT_DATE))) : Convert.ToString(TimeLog.WeekOfYearISO8601(Convert.ToDateTime(el.WORK_DATE_OUT))) + "/" + Convert.ToString(TimeLog.WeekYearISO8601(Convert.ToDateTime(el.WORK_DATE_OUT)))
                         });
 
                     });

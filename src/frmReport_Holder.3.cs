@@ -104,8 +104,8 @@ namespace Employee_Attendance_Management
 
                         // WeekYear is the grouping key for weekly overtime. It is built from
                         // WORK_DATE_OUT when both work dates are present, and from ABSENT_DATE
-                        // otherwise. The text is the ISO-8601 week number, "/", then the calendar
-                        // year of that same date, for example "14/2015".
+                        // otherwise. The text is the ISO-8601 week number, "/", then the ISO
+                        // week-year of that same date, for example "14/2015".
                         foreach (var watched in emplylogs)
                         {
                             // Convert.ToDateTime(null) gives DateTime.MinValue. An absence row
@@ -146,11 +146,11 @@ namespace Employee_Attendance_Management
                                     != null
                                     ? Convert.ToString(
                                         TimeLog.WeekOfYearISO8601(Convert.ToDateTime(watched.WORK_DATE_OUT))) + "/" +
-                                        Convert.ToString(Convert.ToDateTime(watched.WORK_DATE_OUT).Year)
+                                        Convert.ToString(TimeLog.WeekYearISO8601(Convert.ToDateTime(watched.WORK_DATE_OUT)))
                                     : Convert.ToString(
                                         TimeLog.WeekOfYearISO8601(Convert.ToDateTime(watched.ABSENT_DATE))) + "/" +
                                         
-                                        Convert.ToString(Convert.ToDateTime(watched.ABSENT_DATE).Year)
+                                        Convert.ToString(TimeLog.WeekYearISO8601(Convert.ToDateTime(watched.ABSENT_DATE)))
                             });
                         }
 
@@ -382,10 +382,10 @@ namespace Employee_Attendance_Management
                                 WeekYear = watched.WORK_DATE_IN != null && watched.WORK_DATE_OUT !=null
                                 ? Convert.ToString(
                                     TimeLog.WeekOfYearISO8601(Convert.ToDateTime(watched.WORK_DATE_OUT))) + "/" +
-                                    Convert.ToString(Convert.ToDateTime(watched.WORK_DATE_OUT).Year)
+                                    Convert.ToString(TimeLog.WeekYearISO8601(Convert.ToDateTime(watched.WORK_DATE_OUT)))
                                 : Convert.ToString(
                                     TimeLog.WeekOfYearISO8601(Convert.ToDateTime(watched.ABSENT_DATE))) + "/" +
-                                    Convert.ToString(Convert.ToDateTime(watched.ABSENT_DATE).Year)
+                                    Convert.ToString(TimeLog.WeekYearISO8601(Convert.ToDateTime(watched.ABSENT_DATE)))
                             });
                         }
                         i++;
