@@ -178,9 +178,13 @@ namespace Employee_Attendance_Management
 
         private void dataGridView_EmployeeRequests_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            // The request ID always comes from column 0 of the current row, whichever cell was
-            // clicked.
-            DataGridViewRow row = this.dataGridView_EmployeeRequests.CurrentCell.OwningRow;
+            // The request ID comes from column 0 of the clicked row, whichever cell was clicked; a
+            // header click (row -1) opens nothing.
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
+            DataGridViewRow row = this.dataGridView_EmployeeRequests.Rows[e.RowIndex];
 
             string strRequestId = row.Cells[0].Value.ToString();
             // The static ID must be set before the approval form is opened, because that form

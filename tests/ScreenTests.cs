@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -30,6 +31,13 @@ namespace Employee_Attendance_Management.Tests
             return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " + r.Cells[1].Value).ToArray();
         }
 
+        // What WinForms raises for a click on a cell's content; a header click gives row -1.
+        private static void ContentClick(frmEmployeeRequestList form, int row)
+        {
+            typeof(frmEmployeeRequestList).GetMethod("dataGridView_EmployeeRequests_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, new object[] { null, new DataGridViewCellEventArgs(0, row) });
+        }
+
         [Fact]
         public void RequestListFiltersByStatusAndSearchesByLastName()
         {
@@ -39,11 +47,22 @@ namespace Employee_Attendance_Management.Tests
             {
                 DataGridView grid = Find<DataGridView>(form, "dataGridView_EmployeeRequests");
                 Assert.Equal(new[] { "R2 Mary Jones", "R3 Ann Johnson", "R1 John Smith" }, Ids(grid));
+                frmEmployeeRequestApproval.strRequestId = null;
+                ContentClick(form, -1);   // a column header opens no request
+                Assert.Null(frmEmployeeRequestApproval.strRequestId);
+                grid.CurrentCell = grid.Rows[2].Cells[0];
+                ContentClick(form, 2);
+                Assert.Equal("R1", frmEmployeeRequestApproval.strRequestId);
+                frmEmployeeRequestApproval.GetInstance().Close();
                 Find<TextBox>(form, "txtSearchContent").Text = "jo";
                 Find<Button>(form, "btnSearch").PerformClick();
                 Assert.Equal(new[] { "R2 Mary Jones", "R3 Ann Johnson" }, Ids(grid));
                 Find<ComboBox>(form, "cboStatusFilterBy").SelectedIndex = 1;
                 Assert.Equal(new[] { "R4 Mary Jones" }, Ids(grid));
+                Find<TextBox>(form, "txtSearchContent").Text = "none";
+                Find<Button>(form, "btnSearch").PerformClick();
+                Assert.Empty(Ids(grid));
+                ContentClick(form, -1);   // a header of the empty list, which has no current cell
             }
             finally
             {
