@@ -42,7 +42,7 @@ namespace Employee_Attendance_Management
             {
                 // Ensure that the cell used for the template is a CalendarCell.
                 if (value != null &&
-                    !value.GetType().IsAssignableFrom(typeof(CalendarCell1)))
+                    !typeof(CalendarCell1).IsAssignableFrom(value.GetType()))
                 {
                     throw new InvalidCastException("Must be a CalendarCell");
                 }

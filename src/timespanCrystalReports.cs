@@ -32,8 +32,8 @@ namespace Employee_Attendance_Management
             }
             else
             {
-                // The plural choice follows ts.Hours, which can differ from the printed hour.
-                formulaString = hours > 1 ? TimeSpanHour + " hours " + TimeSpanMinute + " Min. " + TimeSpanSecond + " Sec." : TimeSpanHour + " hour " + TimeSpanMinute + " Min. " + TimeSpanSecond + " Sec.";
+                // The plural choice follows the printed hour.
+                formulaString = Convert.ToInt32(TimeSpanHour) > 1 ? TimeSpanHour + " hours " + TimeSpanMinute + " Min. " + TimeSpanSecond + " Sec." : TimeSpanHour + " hour " + TimeSpanMinute + " Min. " + TimeSpanSecond + " Sec.";
             }
 
             // Crystal formulas need the text in double quotes to be read as a string literal.
