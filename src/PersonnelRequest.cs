@@ -692,7 +692,8 @@ namespace Employee_Attendance_Management
                     pr = (from per in context.PERSONNEL_REQUEST
                           where per.REQUEST_ID == strValue
                           select per).FirstOrDefault<PERSONNEL_REQUEST>();
-                    strOut = pr.REQUEST_TYPE;
+                    if (pr != null)
+                        strOut = pr.REQUEST_TYPE;
                 }
             return strOut;
         }
@@ -717,7 +718,8 @@ namespace Employee_Attendance_Management
                     pr = (from per in context.PERSONNEL_REQUEST
                           where per.REQUEST_ID == strValue
                           select per).FirstOrDefault<PERSONNEL_REQUEST>();
-                    strOut = pr.USER_ID;
+                    if (pr != null)
+                        strOut = pr.USER_ID;
                 }
             return strOut;
         }
@@ -740,7 +742,7 @@ namespace Employee_Attendance_Management
                         per.USER_ID == employeeID
                   select per).FirstOrDefault<PERSONNEL_REQUEST>();
 
-            if (pr.APPROVED == "Y")
+            if (pr != null && pr.APPROVED == "Y")
                 isApproved = true;
 
             return isApproved;

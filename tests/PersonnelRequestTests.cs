@@ -90,8 +90,9 @@ namespace Employee_Attendance_Management.Tests
             Req("R3", "Vacation Day", "jroe", "Y");
             Assert.Equal(new[] { "R2", "R1" }, Db.Col(new PersonnelRequest().FillAll_PersonalRequest("jdoe"), "REQUEST_ID"));
             Assert.Equal(2L, PersonnelRequest.EmployeeRequest_NumberCount("jdoe"));
-            Assert.Equal(new[] { "Sick Day", "jdoe", "", "" }, new[] { PersonnelRequest.Get_RequestType("R2"), PersonnelRequest.Get_UserId("R2"), PersonnelRequest.Get_RequestType(""), PersonnelRequest.Get_UserId(null) });
-            Assert.False(PersonnelRequest.GetRequest_AprrovalStatus("R1", "jdoe"));
+            Assert.Equal(new[] { "Sick Day", "jdoe", "", "", "", "" }, new[] { PersonnelRequest.Get_RequestType("R2"), PersonnelRequest.Get_UserId("R2"), PersonnelRequest.Get_RequestType(""), PersonnelRequest.Get_UserId(null),
+                PersonnelRequest.Get_RequestType("R9"), PersonnelRequest.Get_UserId("R9") });
+            Assert.Equal(new[] { false, false }, new[] { PersonnelRequest.GetRequest_AprrovalStatus("R1", "jdoe"), PersonnelRequest.GetRequest_AprrovalStatus("R2", "jroe") });
             Assert.Null(new PersonnelRequest().FillByPrimaryKey("R9"));
             using (var boxes = new MessageBoxes())
             {
