@@ -269,9 +269,9 @@ namespace Employee_Attendance_Management
                               where pr1.REQUEST_ID == strRequestID
                               select pr1).ToList();
 
-                // On update, REQUEST_ID, APPROVED_BY and DATE_APPROVED are left as stored. Only
-                // the request's own fields are overwritten, so an earlier approval survives an
-                // edit.
+                // On update, REQUEST_ID, APPROVED_BY and DATE_APPROVED are left as stored, and
+                // APPROVED too unless Approved is set. Only the request's own fields are
+                // overwritten, so an earlier approval survives an edit.
                 if (perReqList.Count > 0) //Update
                 {
                     pr = (from pr1 in context.PERSONNEL_REQUEST
@@ -280,7 +280,7 @@ namespace Employee_Attendance_Management
                     pr.REQUEST_TYPE = RequestType;
                     pr.USER_ID = UserID;
                     pr.DATE_REQUEST_SENT = DateRequestSent;
-                    pr.APPROVED = Approved;
+                    pr.APPROVED = Approved ?? pr.APPROVED;
                     pr.NOTES = Notes;
                     pr.STATUS = Status;
 

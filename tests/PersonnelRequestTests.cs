@@ -34,7 +34,7 @@ namespace Employee_Attendance_Management.Tests
         }
 
         [Fact]
-        public void EditingAnApprovedRequestKeepsApproverAndApprovalDate()
+        public void EditingAnApprovedRequestKeepsItsApproval()
         {
             Db.Sql("INSERT INTO PERSONNEL_REQUEST (REQUEST_ID, REQUEST_TYPE, USER_ID, APPROVED, STATUS, APPROVED_BY, DATE_APPROVED) VALUES ('R1', 'Vacation Day', 'jdoe', 'Y', 'C', 'admin', '2026-03-01 09:00')");
             using (var boxes = new MessageBoxes())
@@ -43,8 +43,8 @@ namespace Employee_Attendance_Management.Tests
                 Assert.Empty(boxes.Texts);
             }
             var r = new PersonnelRequest().FillByPrimaryKey("R1");
-            Assert.Equal(new object[] { "Sick Day", "flu", "O", new DateTime(2026, 3, 5), "admin", new DateTime(2026, 3, 1, 9, 0, 0), 1L },
-                new object[] { r.REQUEST_TYPE, r.NOTES, r.STATUS, r.DATE_REQUEST_SENT, r.APPROVED_BY, r.DATE_APPROVED, Db.Sql("SELECT COUNT(*) FROM PERSONNEL_REQUEST") });
+            Assert.Equal(new object[] { "Sick Day", "flu", "O", new DateTime(2026, 3, 5), "Y", "admin", new DateTime(2026, 3, 1, 9, 0, 0), 1L },
+                new object[] { r.REQUEST_TYPE, r.NOTES, r.STATUS, r.DATE_REQUEST_SENT, r.APPROVED, r.APPROVED_BY, r.DATE_APPROVED, Db.Sql("SELECT COUNT(*) FROM PERSONNEL_REQUEST") });
         }
 
         [Theory]
