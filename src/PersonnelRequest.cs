@@ -396,15 +396,16 @@ namespace Employee_Attendance_Management
         //----------------------------/
         public void Delete_PersonnelRequest_Detail(string requestID)
         {
-            PERSONNEL_REQUEST_DETAILS pr;
+            List<PERSONNEL_REQUEST_DETAILS> pr;
             context = new EAMEntities();
 
             pr = (from rd in context.
                       PERSONNEL_REQUEST_DETAILS
                   where rd.REQUEST_ID == requestID
-                  select rd).First();
+                  select rd).ToList();
 
-               context.PERSONNEL_REQUEST_DETAILS.DeleteObject(pr);
+               foreach (PERSONNEL_REQUEST_DETAILS detail in pr)
+                   context.PERSONNEL_REQUEST_DETAILS.DeleteObject(detail);
                context.SaveChanges();
         }
 

@@ -103,12 +103,13 @@ namespace Employee_Attendance_Management.Tests
         }
 
         [Fact]
-        public void DeletingADetailRemovesOneRowOfThatRequest()
+        public void DeletingDetailsRemovesAllRowsOfThatRequest()
         {
-            Req("R1", "Vacation Day", "jdoe", "Y", "2026-03-02", "2026-03-02");
+            Req("R1", "Vacation Day", "jdoe", "Y", "2026-03-02", "2026-03-03");
             Req("R2", "Vacation Day", "jdoe", "Y", "2026-03-03");
             new PersonnelRequest().Delete_PersonnelRequest_Detail("R1");
-            Assert.Equal(new[] { 1, 1 }, new[] { PersonnelRequest.Get_RequestedDetails_Count("R1"), PersonnelRequest.Get_RequestedDetails_Count("R2") });
+            new PersonnelRequest().Delete_PersonnelRequest_Detail("R3");
+            Assert.Equal(new[] { 0, 1 }, new[] { PersonnelRequest.Get_RequestedDetails_Count("R1"), PersonnelRequest.Get_RequestedDetails_Count("R2") });
         }
 
         [Fact]
