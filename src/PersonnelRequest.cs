@@ -761,7 +761,8 @@ namespace Employee_Attendance_Management
             {
                 strengthObj.RequestID = fieldStrings[0];
                 // strRequestID stays empty when the ID is rejected. The save then looks up an
-                // empty key and, finding none, inserts a row with a null RequestID.
+                // empty key and, finding none, tries to insert a null RequestID, which the key
+                // column refuses, so the not-saved message follows and nothing is stored.
                 strRequestID = fieldStrings[0];
             }
             else if (fieldStrings[0].Length > PersonnelRequest.REQUEST_ID_LIMIT)
