@@ -295,7 +295,7 @@ namespace Employee_Attendance_Management
             else
             {
                 TYPE_ABSENCE intAbsenceID = context.TYPE_ABSENCE.Where(ta => ta.ABSENCE_DESCRIPTION == strValue).FirstOrDefault();
-                return strAbsenceID = intAbsenceID.ABSENCE_ID;
+                return strAbsenceID = intAbsenceID == null ? strAbsenceID : intAbsenceID.ABSENCE_ID;
             }
         }
 
@@ -322,7 +322,8 @@ namespace Employee_Attendance_Management
                 // The value may be either an ID or a description. The first row matching either
                 // one supplies the description.
                 TYPE_ABSENCE absence = context.TYPE_ABSENCE.Where(ta => (ta.ABSENCE_ID == strValue) || (ta.ABSENCE_DESCRIPTION == strValue)).FirstOrDefault();
-                strDescription = absence.ABSENCE_DESCRIPTION;
+                if (absence != null)
+                    strDescription = absence.ABSENCE_DESCRIPTION;
             }
 
             return strDescription;
@@ -348,6 +349,9 @@ namespace Employee_Attendance_Management
             else
             {
                 TYPE_ABSENCE absence = context.TYPE_ABSENCE.Where(ta => ta.ABSENCE_DESCRIPTION == strValue).FirstOrDefault();
+                // A description matching no type returns null, as a single space does.
+                if (absence == null)
+                    return (decimal?)null;
                 // Convert.ToDecimal turns a null HOURS_APPROVED into 0. This lookup therefore
                 // returns 0 rather than null for a type with no approved hours.
                 return Convert.ToDecimal(absence.HOURS_APPROVED);

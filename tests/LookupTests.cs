@@ -82,9 +82,9 @@ namespace Employee_Attendance_Management.Tests
             Assert.Equal(0m, TypeAbsence.Get_TypeAbsence_HoursApproved(new string('d', 75)));
             Db.Sql("INSERT INTO TYPE_ABSENCE (ABSENCE_ID, ABSENCE_DESCRIPTION, OBSOLETE) VALUES ('PER', 'Personal', NULL)");
             Assert.Equal(new[] { "Personal" }, new TypeAbsence().GetTypeAbsencesDescription());
-            Assert.Equal("", TypeAbsence.Get_TypeAbsenceID(" "));
-            Assert.Null(TypeAbsence.Get_TypeAbsence_HoursApproved(" "));
-            Assert.Equal("", TypeAbsence.Get_TypeAbsenceDescription(""));
+            // A space, an empty string or a value matching no type gives an empty ID or description and no hours.
+            Assert.Equal(new[] { "", "", "", "" }, new[] { TypeAbsence.Get_TypeAbsenceID(" "), TypeAbsence.Get_TypeAbsenceID("None"), TypeAbsence.Get_TypeAbsenceDescription(""), TypeAbsence.Get_TypeAbsenceDescription("NONE") });
+            Assert.Equal(new decimal?[] { null, null }, new[] { TypeAbsence.Get_TypeAbsence_HoursApproved(" "), TypeAbsence.Get_TypeAbsence_HoursApproved("None") });
             Assert.False(TypeAbsence.Get_TypeAbsence_UsedIn_TimeLogHistory("PER"));
             Db.Sql("INSERT INTO TIME_LOG (USER_ID, TYPE_ABSENCE, ABSENT_DATE) VALUES ('JDOE', 'PER', '2026-03-02')");
             Assert.True(TypeAbsence.Get_TypeAbsence_UsedIn_TimeLogHistory("PER"));
