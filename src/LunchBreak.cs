@@ -157,8 +157,8 @@ namespace Employee_Attendance_Management
         }
 
         /// <summary>
-        /// Reads only the first row the query returns; an empty table gives a null row and the
-        /// property access throws.
+        /// Reads only the first row the query returns; an empty table reads like a null column,
+        /// as false or 0.
         /// </summary>
         public static bool GetPaid_LunchBreak_Setting()
         {
@@ -167,7 +167,7 @@ namespace Employee_Attendance_Management
             LUNCH_BREAK lunchBreak = context.LUNCH_BREAK.Select(lb => lb).FirstOrDefault();
 
             // A null PAID_LUNCH_BREAK converts to false.
-            return Convert.ToBoolean(lunchBreak.PAID_LUNCH_BREAK);
+            return Convert.ToBoolean(lunchBreak?.PAID_LUNCH_BREAK);
         }
 
         public static decimal GetLunchBreak_Time()
@@ -177,7 +177,7 @@ namespace Employee_Attendance_Management
             LUNCH_BREAK lunchBreak = context.LUNCH_BREAK.Select(lb => lb).FirstOrDefault();
 
             // A null column converts to 0, so an unset lunch break reads as zero time.
-            return Convert.ToDecimal(lunchBreak.LUNCH_BREAK_TIME);
+            return Convert.ToDecimal(lunchBreak?.LUNCH_BREAK_TIME);
         }
 
         public static decimal GetHoursWorked_LunchApplicable()
@@ -187,7 +187,7 @@ namespace Employee_Attendance_Management
             LUNCH_BREAK lunchBreak = context.LUNCH_BREAK.Select(lb => lb).FirstOrDefault();
 
             // A null column converts to 0, which makes the lunch rule apply from the first hour.
-            return Convert.ToDecimal(lunchBreak.HOURS_WORKED_LUNCH_APPLICABLE);
+            return Convert.ToDecimal(lunchBreak?.HOURS_WORKED_LUNCH_APPLICABLE);
         }
 
         public static decimal GetLate_GraceTime()
@@ -197,7 +197,7 @@ namespace Employee_Attendance_Management
             LUNCH_BREAK lunchBreak = context.LUNCH_BREAK.Select(lb => lb).FirstOrDefault();
 
             // A null column converts to 0, meaning no grace time before lateness.
-            return Convert.ToDecimal(lunchBreak.LATE_GRACE_TIME);
+            return Convert.ToDecimal(lunchBreak?.LATE_GRACE_TIME);
         }
 
         public static decimal GetOvertime_HoursBeginAfter_WorkedHours()
@@ -207,7 +207,7 @@ namespace Employee_Attendance_Management
             LUNCH_BREAK lunchBreak = context.LUNCH_BREAK.Select(lb => lb).FirstOrDefault();
 
             // A null column converts to 0, so overtime would count from the first worked hour.
-            return Convert.ToDecimal(lunchBreak.OVERTIME_BEGINS_AFTER_WORKED_HOURS);
+            return Convert.ToDecimal(lunchBreak?.OVERTIME_BEGINS_AFTER_WORKED_HOURS);
         }
 
         /// <summary>

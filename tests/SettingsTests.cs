@@ -23,12 +23,15 @@ namespace Employee_Attendance_Management.Tests
         public void LunchGraceAndOvertimeSettings()
         {
             Db.Reset();
+            Db.Sql("DELETE FROM LUNCH_BREAK");
+            Func<object[]> read = () => new object[] { LunchBreak.GetLunchBreak_Time(), LunchBreak.GetHoursWorked_LunchApplicable(),
+                LunchBreak.GetOvertime_HoursBeginAfter_WorkedHours(), LunchBreak.GetLate_GraceTime(), LunchBreak.GetPaid_LunchBreak_Setting() };
+            // Before any row is saved the settings read as 0 and false.
+            Assert.Equal(new object[] { 0m, 0m, 0m, 0m, false }, read());
             using (var boxes = new MessageBoxes())
             {
                 LunchBreak.LunchBreakSettings_FieldInputCheck(45, 5, 38, 10, true, 1);
-                Assert.Equal(new object[] { 45m, 5m, 38m, 10m, true },
-                    new object[] { LunchBreak.GetLunchBreak_Time(), LunchBreak.GetHoursWorked_LunchApplicable(),
-                        LunchBreak.GetOvertime_HoursBeginAfter_WorkedHours(), LunchBreak.GetLate_GraceTime(), LunchBreak.GetPaid_LunchBreak_Setting() });
+                Assert.Equal(new object[] { 45m, 5m, 38m, 10m, true }, read());
                 Assert.Equal(1L, Db.Sql("SELECT COUNT(*) FROM LUNCH_BREAK"));
                 Assert.Empty(boxes.Texts);
             }
