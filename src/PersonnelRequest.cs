@@ -269,9 +269,9 @@ namespace Employee_Attendance_Management
                               where pr1.REQUEST_ID == strRequestID
                               select pr1).ToList();
 
-                // On update, REQUEST_ID, APPROVED_BY and DATE_APPROVED are left as stored. Only
-                // the request's own fields are overwritten, so an earlier approval survives an
-                // edit.
+                // On update, REQUEST_ID, APPROVED_BY and DATE_APPROVED are left as stored, and
+                // APPROVED too unless Approved is set. Only the request's own fields are
+                // overwritten, so an earlier approval survives an edit.
                 if (perReqList.Count > 0) //Update
                 {
                     pr = (from pr1 in context.PERSONNEL_REQUEST
@@ -280,7 +280,7 @@ namespace Employee_Attendance_Management
                     pr.REQUEST_TYPE = RequestType;
                     pr.USER_ID = UserID;
                     pr.DATE_REQUEST_SENT = DateRequestSent;
-                    pr.APPROVED = Approved;
+                    pr.APPROVED = Approved ?? pr.APPROVED;
                     pr.NOTES = Notes;
                     pr.STATUS = Status;
 
@@ -396,15 +396,16 @@ namespace Employee_Attendance_Management
         //----------------------------/
         public void Delete_PersonnelRequest_Detail(string requestID)
         {
-            PERSONNEL_REQUEST_DETAILS pr;
+            List<PERSONNEL_REQUEST_DETAILS> pr;
             context = new EAMEntities();
 
             pr = (from rd in context.
                       PERSONNEL_REQUEST_DETAILS
                   where rd.REQUEST_ID == requestID
-                  select rd).First();
+                  select rd).ToList();
 
-               context.PERSONNEL_REQUEST_DETAILS.DeleteObject(pr);
+               foreach (PERSONNEL_REQUEST_DETAILS detail in pr)
+                   context.PERSONNEL_REQUEST_DETAILS.DeleteObject(detail);
                context.SaveChanges();
         }
 
@@ -692,7 +693,8 @@ namespace Employee_Attendance_Management
                     pr = (from per in context.PERSONNEL_REQUEST
                           where per.REQUEST_ID == strValue
                           select per).FirstOrDefault<PERSONNEL_REQUEST>();
-                    strOut = pr.REQUEST_TYPE;
+                    if (pr != null)
+                        strOut = pr.REQUEST_TYPE;
                 }
             return strOut;
         }
@@ -717,7 +719,8 @@ namespace Employee_Attendance_Management
                     pr = (from per in context.PERSONNEL_REQUEST
                           where per.REQUEST_ID == strValue
                           select per).FirstOrDefault<PERSONNEL_REQUEST>();
-                    strOut = pr.USER_ID;
+                    if (pr != null)
+                        strOut = pr.USER_ID;
                 }
             return strOut;
         }
@@ -740,7 +743,7 @@ namespace Employee_Attendance_Management
                         per.USER_ID == employeeID
                   select per).FirstOrDefault<PERSONNEL_REQUEST>();
 
-            if (pr.APPROVED == "Y")
+            if (pr != null && pr.APPROVED == "Y")
                 isApproved = true;
 
             return isApproved;
@@ -758,7 +761,8 @@ namespace Employee_Attendance_Management
             {
                 strengthObj.RequestID = fieldStrings[0];
                 // strRequestID stays empty when the ID is rejected. The save then looks up an
-                // empty key and, finding none, inserts a row with a null RequestID.
+                // empty key and, finding none, tries to insert a null RequestID, which the key
+                // column refuses, so the not-saved message follows and nothing is stored.
                 strRequestID = fieldStrings[0];
             }
             else if (fieldStrings[0].Length > PersonnelRequest.REQUEST_ID_LIMIT)

@@ -34,7 +34,7 @@ namespace Employee_Attendance_Management.Tests
         }
 
         [Fact]
-        public void EditingAnApprovedRequestKeepsApproverAndApprovalDate()
+        public void EditingAnApprovedRequestKeepsItsApproval()
         {
             Db.Sql("INSERT INTO PERSONNEL_REQUEST (REQUEST_ID, REQUEST_TYPE, USER_ID, APPROVED, STATUS, APPROVED_BY, DATE_APPROVED) VALUES ('R1', 'Vacation Day', 'jdoe', 'Y', 'C', 'admin', '2026-03-01 09:00')");
             using (var boxes = new MessageBoxes())
@@ -43,8 +43,8 @@ namespace Employee_Attendance_Management.Tests
                 Assert.Empty(boxes.Texts);
             }
             var r = new PersonnelRequest().FillByPrimaryKey("R1");
-            Assert.Equal(new object[] { "Sick Day", "flu", "O", new DateTime(2026, 3, 5), "admin", new DateTime(2026, 3, 1, 9, 0, 0), 1L },
-                new object[] { r.REQUEST_TYPE, r.NOTES, r.STATUS, r.DATE_REQUEST_SENT, r.APPROVED_BY, r.DATE_APPROVED, Db.Sql("SELECT COUNT(*) FROM PERSONNEL_REQUEST") });
+            Assert.Equal(new object[] { "Sick Day", "flu", "O", new DateTime(2026, 3, 5), "Y", "admin", new DateTime(2026, 3, 1, 9, 0, 0), 1L },
+                new object[] { r.REQUEST_TYPE, r.NOTES, r.STATUS, r.DATE_REQUEST_SENT, r.APPROVED, r.APPROVED_BY, r.DATE_APPROVED, Db.Sql("SELECT COUNT(*) FROM PERSONNEL_REQUEST") });
         }
 
         [Theory]
@@ -90,8 +90,9 @@ namespace Employee_Attendance_Management.Tests
             Req("R3", "Vacation Day", "jroe", "Y");
             Assert.Equal(new[] { "R2", "R1" }, Db.Col(new PersonnelRequest().FillAll_PersonalRequest("jdoe"), "REQUEST_ID"));
             Assert.Equal(2L, PersonnelRequest.EmployeeRequest_NumberCount("jdoe"));
-            Assert.Equal(new[] { "Sick Day", "jdoe", "", "" }, new[] { PersonnelRequest.Get_RequestType("R2"), PersonnelRequest.Get_UserId("R2"), PersonnelRequest.Get_RequestType(""), PersonnelRequest.Get_UserId(null) });
-            Assert.False(PersonnelRequest.GetRequest_AprrovalStatus("R1", "jdoe"));
+            Assert.Equal(new[] { "Sick Day", "jdoe", "", "", "", "" }, new[] { PersonnelRequest.Get_RequestType("R2"), PersonnelRequest.Get_UserId("R2"), PersonnelRequest.Get_RequestType(""), PersonnelRequest.Get_UserId(null),
+                PersonnelRequest.Get_RequestType("R9"), PersonnelRequest.Get_UserId("R9") });
+            Assert.Equal(new[] { false, false }, new[] { PersonnelRequest.GetRequest_AprrovalStatus("R1", "jdoe"), PersonnelRequest.GetRequest_AprrovalStatus("R2", "jroe") });
             Assert.Null(new PersonnelRequest().FillByPrimaryKey("R9"));
             using (var boxes = new MessageBoxes())
             {
@@ -102,12 +103,13 @@ namespace Employee_Attendance_Management.Tests
         }
 
         [Fact]
-        public void DeletingADetailRemovesOneRowOfThatRequest()
+        public void DeletingDetailsRemovesAllRowsOfThatRequest()
         {
-            Req("R1", "Vacation Day", "jdoe", "Y", "2026-03-02", "2026-03-02");
+            Req("R1", "Vacation Day", "jdoe", "Y", "2026-03-02", "2026-03-03");
             Req("R2", "Vacation Day", "jdoe", "Y", "2026-03-03");
             new PersonnelRequest().Delete_PersonnelRequest_Detail("R1");
-            Assert.Equal(new[] { 1, 1 }, new[] { PersonnelRequest.Get_RequestedDetails_Count("R1"), PersonnelRequest.Get_RequestedDetails_Count("R2") });
+            new PersonnelRequest().Delete_PersonnelRequest_Detail("R3");
+            Assert.Equal(new[] { 0, 1 }, new[] { PersonnelRequest.Get_RequestedDetails_Count("R1"), PersonnelRequest.Get_RequestedDetails_Count("R2") });
         }
 
         [Fact]
