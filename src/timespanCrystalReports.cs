@@ -15,7 +15,6 @@ namespace Employee_Attendance_Management
 
             formulaName = "lblHours" + formulaName;
 
-            int hours = ts.Hours;
             int minutes = ts.Minutes;
             int seconds = ts.Seconds;
 
