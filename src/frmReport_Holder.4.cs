@@ -13,16 +13,16 @@ namespace Employee_Attendance_Management
 		//=========================================================================
 		private string Get_WeekWork_Periods()
 		{
-            string staweek = Convert.ToString(TimeLog.WeekOfYearISO8601(Convert.ToDateTime(dateStart)));
-            string sbdate = Convert.ToString(TimeLog.WeekYearISO8601(Convert.ToDateTime(dateStart)));
-            string sa = staweek + "/" + sbdate;
+            string startWeekNumber = Convert.ToString(TimeLog.WeekOfYearISO8601(Convert.ToDateTime(dateStart)));
+            string startWeekYear = Convert.ToString(TimeLog.WeekYearISO8601(Convert.ToDateTime(dateStart)));
+            string startWeek = startWeekNumber + "/" + startWeekYear;
 
-            string staweek2 = Convert.ToString(TimeLog.WeekOfYearISO8601(Convert.ToDateTime(dateEnd)));
-            string sbdate2 = Convert.ToString(TimeLog.WeekYearISO8601(Convert.ToDateTime(dateEnd)));
-            string sb = staweek2 + "/" + sbdate2;
+            string endWeekNumber = Convert.ToString(TimeLog.WeekOfYearISO8601(Convert.ToDateTime(dateEnd)));
+            string endWeekYear = Convert.ToString(TimeLog.WeekYearISO8601(Convert.ToDateTime(dateEnd)));
+            string endWeek = endWeekNumber + "/" + endWeekYear;
 			// Start and end count as one week only when both week number and ISO week-year match,
 			// so the same week number in two different years still gives a range.
-			if (sa.Equals(sb))
+			if (startWeek.Equals(endWeek))
 			{
 				// The label is wrapped in single quotes, so it reads as one quoted string literal.
 				return "'Week work period: " + Convert.ToString(TimeLog.WeekOfYearISO8601(Convert.ToDateTime(dateStart))) + "/" + Convert.ToString(TimeLog.WeekYearISO8601(Convert.ToDateTime(dateStart))) + "'";
