@@ -13,25 +13,25 @@ namespace Employee_Attendance_Management
 		//=========================================================================
 		private string Get_WeekWork_Periods()
 		{
-            string startWeekNumber = Convert.ToString(TimeLog.WeekOfYearISO8601(Convert.ToDateTime(dateStart)));
-            string startWeekYear = Convert.ToString(TimeLog.WeekYearISO8601(Convert.ToDateTime(dateStart)));
+            string startWeekNumber = Convert.ToString(TimeLog.WeekOfYearISO8601(dateStart));
+            string startWeekYear = Convert.ToString(TimeLog.WeekYearISO8601(dateStart));
             string startWeek = startWeekNumber + "/" + startWeekYear;
 
-            string endWeekNumber = Convert.ToString(TimeLog.WeekOfYearISO8601(Convert.ToDateTime(dateEnd)));
-            string endWeekYear = Convert.ToString(TimeLog.WeekYearISO8601(Convert.ToDateTime(dateEnd)));
+            string endWeekNumber = Convert.ToString(TimeLog.WeekOfYearISO8601(dateEnd));
+            string endWeekYear = Convert.ToString(TimeLog.WeekYearISO8601(dateEnd));
             string endWeek = endWeekNumber + "/" + endWeekYear;
 			// Start and end count as one week only when both week number and ISO week-year match,
 			// so the same week number in two different years still gives a range.
 			if (startWeek.Equals(endWeek))
 			{
 				// The label is wrapped in single quotes, so it reads as one quoted string literal.
-				return "'Week work period: " + Convert.ToString(TimeLog.WeekOfYearISO8601(Convert.ToDateTime(dateStart))) + "/" + Convert.ToString(TimeLog.WeekYearISO8601(Convert.ToDateTime(dateStart))) + "'";
+				return "'Week work period: " + Convert.ToString(TimeLog.WeekOfYearISO8601(dateStart)) + "/" + Convert.ToString(TimeLog.WeekYearISO8601(dateStart)) + "'";
 			}
 			else
 			{
 				// The start week comes first and the end week second, so an end date before the
 				// start gives a backwards range.
-				return "'Weeks work period: " + Convert.ToString(TimeLog.WeekOfYearISO8601(Convert.ToDateTime(dateStart))) + "/" + Convert.ToString(TimeLog.WeekYearISO8601(Convert.ToDateTime(dateStart))) + " to " + Convert.ToString(TimeLog.WeekOfYearISO8601(Convert.ToDateTime(dateEnd))) + "/" + Convert.ToString(TimeLog.WeekYearISO8601(Convert.ToDateTime(dateEnd))) + "'";
+				return "'Weeks work period: " + Convert.ToString(TimeLog.WeekOfYearISO8601(dateStart)) + "/" + Convert.ToString(TimeLog.WeekYearISO8601(dateStart)) + " to " + Convert.ToString(TimeLog.WeekOfYearISO8601(dateEnd)) + "/" + Convert.ToString(TimeLog.WeekYearISO8601(dateEnd)) + "'";
 			}
 		}
 	}
