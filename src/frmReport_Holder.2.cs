@@ -104,17 +104,17 @@ namespace Employee_Attendance_Management
                 // overtime loop reads this same list.
                 employee_TimeLog1.SetDataSource(varEmployee_TimeLog_Period);
                 //Set the SET TO OVER TIME formula field
-                var varResult = varEmployee_TimeLog_Period.GroupBy(gByWk => gByWk.WeekYear).Select(g => new { Key = g.Key, totalWeekHours = g.Sum(a => a.HOURS_WORKED) }).ToList();
+                var varWeekHours = varEmployee_TimeLog_Period.GroupBy(gByWk => gByWk.WeekYear).Select(g => new { Key = g.Key, totalWeekHours = g.Sum(a => a.HOURS_WORKED) }).ToList();
                 // Stays 0 when no week exceeds the threshold or the range has no rows.
                 decimal decTotalOvertime = 0;
                 // Read per call, so a change to the setting affects the next report load.
                 decimal decOvertime_BeginAfter = Convert.ToDecimal(LunchBreak.GetOvertime_HoursBeginAfter_WorkedHours());
 
-                foreach (var VARIABLE in varResult)
+                foreach (var week in varWeekHours)
                 {
-                    if (Convert.ToDecimal(VARIABLE.totalWeekHours) > decOvertime_BeginAfter)
+                    if (Convert.ToDecimal(week.totalWeekHours) > decOvertime_BeginAfter)
                     {
-                        decTotalOvertime += Convert.ToDecimal(VARIABLE.totalWeekHours) - decOvertime_BeginAfter;
+                        decTotalOvertime += Convert.ToDecimal(week.totalWeekHours) - decOvertime_BeginAfter;
                     }
                 }
 
@@ -187,15 +187,15 @@ namespace Employee_Attendance_Management
                 // afterwards, so the order does not affect the result.
                 employee_TimeLog1.SetDataSource(varEmployee_TimeLog_Period);
                 //Set the SET TO OVER TIME formula field
-                var varResult = varEmployee_TimeLog_Period.GroupBy(gByWk => gByWk.WeekYear).Select(g => new { Key = g.Key, totalWeekHours = g.Sum(a => a.HOURS_WORKED) }).ToList();
+                var varWeekHours = varEmployee_TimeLog_Period.GroupBy(gByWk => gByWk.WeekYear).Select(g => new { Key = g.Key, totalWeekHours = g.Sum(a => a.HOURS_WORKED) }).ToList();
                 decimal decTotalOvertime = 0;
                 decimal decOvertime_BeginAfter = Convert.ToDecimal(LunchBreak.GetOvertime_HoursBeginAfter_WorkedHours());
 
-                foreach (var VARIABLE in varResult)
+                foreach (var week in varWeekHours)
                 {
-                    if (Convert.ToDecimal(VARIABLE.totalWeekHours) > decOvertime_BeginAfter)
+                    if (Convert.ToDecimal(week.totalWeekHours) > decOvertime_BeginAfter)
                     {
-                        decTotalOvertime += Convert.ToDecimal(VARIABLE.totalWeekHours) - decOvertime_BeginAfter;
+                        decTotalOvertime += Convert.ToDecimal(week.totalWeekHours) - decOvertime_BeginAfter;
                     }
                 }
 
