@@ -108,13 +108,13 @@ namespace Employee_Attendance_Management
                 // Stays 0 when no week exceeds the threshold or the range has no rows.
                 decimal decTotalOvertime = 0;
                 // Read per call, so a change to the setting affects the next report load.
-                decimal decOvertime_BeginAfter = Convert.ToDecimal(LunchBreak.GetOvertime_HoursBeginAfter_WorkedHours());
+                decimal decOvertime_BeginAfter = LunchBreak.GetOvertime_HoursBeginAfter_WorkedHours();
 
                 foreach (var week in varWeekHours)
                 {
-                    if (Convert.ToDecimal(week.totalWeekHours) > decOvertime_BeginAfter)
+                    if (week.totalWeekHours > decOvertime_BeginAfter)
                     {
-                        decTotalOvertime += Convert.ToDecimal(week.totalWeekHours) - decOvertime_BeginAfter;
+                        decTotalOvertime += week.totalWeekHours - decOvertime_BeginAfter;
                     }
                 }
 
@@ -189,13 +189,13 @@ namespace Employee_Attendance_Management
                 //Set the SET TO OVER TIME formula field
                 var varWeekHours = varEmployee_TimeLog_Period.GroupBy(gByWk => gByWk.WeekYear).Select(g => new { Key = g.Key, totalWeekHours = g.Sum(a => a.HOURS_WORKED) }).ToList();
                 decimal decTotalOvertime = 0;
-                decimal decOvertime_BeginAfter = Convert.ToDecimal(LunchBreak.GetOvertime_HoursBeginAfter_WorkedHours());
+                decimal decOvertime_BeginAfter = LunchBreak.GetOvertime_HoursBeginAfter_WorkedHours();
 
                 foreach (var week in varWeekHours)
                 {
-                    if (Convert.ToDecimal(week.totalWeekHours) > decOvertime_BeginAfter)
+                    if (week.totalWeekHours > decOvertime_BeginAfter)
                     {
-                        decTotalOvertime += Convert.ToDecimal(week.totalWeekHours) - decOvertime_BeginAfter;
+                        decTotalOvertime += week.totalWeekHours - decOvertime_BeginAfter;
                     }
                 }
 
