@@ -40,11 +40,10 @@ namespace Employee_Attendance_Management
                     // The weekly hours after which overtime starts, compared against each
                     // employee's weekly total of HOURS_WORKED.
                     decimal OThoursbeginAfter = Convert.ToDecimal(LunchBreak.GetOvertime_HoursBeginAfter_WorkedHours());
-                    var departments = selDepts;
                     int i = 0;
 
                     //get time log for the criteria set
-                    foreach (var dspt in departments)
+                    foreach (var dspt in selDepts)
                     {
                         
                         // Uses the index i rather than dspt. It stays aligned with the loop only
@@ -297,11 +296,10 @@ namespace Employee_Attendance_Management
                     var OTHour = new List<EmployeeOT_Hours_TextRepresentations>();
                     decimal empOTTotal = 0;
                     decimal OThoursbeginAfter = Convert.ToDecimal(LunchBreak.GetOvertime_HoursBeginAfter_WorkedHours());
-                    var departments = selDepts;
                     int i = 0;
 
                     //get time log for the criteria set
-                    foreach (var dspt in departments)
+                    foreach (var dspt in selDepts)
                     {
                         // Indexed through i, which is advanced once per pass at the end of this
                         // loop.
