@@ -43,10 +43,10 @@ namespace Employee_Attendance_Management
                     int i = 0;
 
                     //get time log for the criteria set
-                    foreach (var dspt in selDepts)
+                    foreach (var dept in selDepts)
                     {
                         
-                        // Uses the index i rather than dspt. It stays aligned with the loop only
+                        // Uses the index i rather than dept. It stays aligned with the loop only
                         // because i is incremented once per pass at the end of the body.
                         string DeptName = selDepts[i].ToString();
                         // The department's standard day is turned into minutes so it can be
@@ -299,7 +299,7 @@ namespace Employee_Attendance_Management
                     int i = 0;
 
                     //get time log for the criteria set
-                    foreach (var dspt in selDepts)
+                    foreach (var dept in selDepts)
                     {
                         // Indexed through i, which is advanced once per pass at the end of this
                         // loop.
