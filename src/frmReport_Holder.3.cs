@@ -105,7 +105,7 @@ namespace Employee_Attendance_Management
                         // WORK_DATE_OUT when both work dates are present, and from ABSENT_DATE
                         // otherwise. The text is the ISO-8601 week number, "/", then the ISO
                         // week-year of that same date, for example "14/2015".
-                        foreach (var watched in emplylogs)
+                        foreach (var emplylog in emplylogs)
                         {
                             // Convert.ToDateTime(null) gives DateTime.MinValue. An absence row
                             // therefore carries MinValue in WORK_DATE_IN and WORK_DATE_OUT, and a
@@ -115,41 +115,41 @@ namespace Employee_Attendance_Management
 
 
                               
-                                LOG_ID = watched.LOG_ID,
+                                LOG_ID = emplylog.LOG_ID,
 
-                                USER_ID = watched.USER_ID,
+                                USER_ID = emplylog.USER_ID,
                                 //Column 2: Employee Full Name
-                                FIRST_NAME = watched.FIRST_NAME,
-                                LAST_NAME = watched.LAST_NAME,
+                                FIRST_NAME = emplylog.FIRST_NAME,
+                                LAST_NAME = emplylog.LAST_NAME,
 
-                                DEPARTMENT = watched.DEPARTMENT,
+                                DEPARTMENT = emplylog.DEPARTMENT,
 
-                                WORK_DATE_IN = Convert.ToDateTime(watched.WORK_DATE_IN), //(4) scanned work date
-                                WORK_DATE_OUT = Convert.ToDateTime(watched.WORK_DATE_OUT),
+                                WORK_DATE_IN = Convert.ToDateTime(emplylog.WORK_DATE_IN), //(4) scanned work date
+                                WORK_DATE_OUT = Convert.ToDateTime(emplylog.WORK_DATE_OUT),
 
                                 DEPT_STANDARD_WORKDAY_HOURS =
-                                    Convert.ToDecimal(watched.DEPT_STANDARD_WORKDAY_HOURS),
+                                    Convert.ToDecimal(emplylog.DEPT_STANDARD_WORKDAY_HOURS),
                                     //departmentwork hours(8)
-                                EXTRA_HOURS =Convert.ToDecimal(watched.EXTRA_HOURS),
-                                HOURS_WORKED = Convert.ToDecimal(watched.HOURS_WORKED),
-                                TYPE_ABSENCE = watched.TYPE_ABSENCE,
-                                ABSENT_HRS_APPROVED = Convert.ToDecimal(watched.ABSENT_HRS_APPROVED),
+                                EXTRA_HOURS =Convert.ToDecimal(emplylog.EXTRA_HOURS),
+                                HOURS_WORKED = Convert.ToDecimal(emplylog.HOURS_WORKED),
+                                TYPE_ABSENCE = emplylog.TYPE_ABSENCE,
+                                ABSENT_HRS_APPROVED = Convert.ToDecimal(emplylog.ABSENT_HRS_APPROVED),
 
 
 
-                                ABSENT_DATE = Convert.ToDateTime(watched.ABSENT_DATE),
+                                ABSENT_DATE = Convert.ToDateTime(emplylog.ABSENT_DATE),
 
-                                OrderByDate = Convert.ToDateTime(watched.OrderByDate),
+                                OrderByDate = Convert.ToDateTime(emplylog.OrderByDate),
 
-                                WeekYear = watched.WORK_DATE_IN != null && watched.WORK_DATE_OUT
+                                WeekYear = emplylog.WORK_DATE_IN != null && emplylog.WORK_DATE_OUT
                                     != null
                                     ? Convert.ToString(
-                                        TimeLog.WeekOfYearISO8601(Convert.ToDateTime(watched.WORK_DATE_OUT))) + "/" +
-                                        Convert.ToString(TimeLog.WeekYearISO8601(Convert.ToDateTime(watched.WORK_DATE_OUT)))
+                                        TimeLog.WeekOfYearISO8601(Convert.ToDateTime(emplylog.WORK_DATE_OUT))) + "/" +
+                                        Convert.ToString(TimeLog.WeekYearISO8601(Convert.ToDateTime(emplylog.WORK_DATE_OUT)))
                                     : Convert.ToString(
-                                        TimeLog.WeekOfYearISO8601(Convert.ToDateTime(watched.ABSENT_DATE))) + "/" +
+                                        TimeLog.WeekOfYearISO8601(Convert.ToDateTime(emplylog.ABSENT_DATE))) + "/" +
                                         
-                                        Convert.ToString(TimeLog.WeekYearISO8601(Convert.ToDateTime(watched.ABSENT_DATE)))
+                                        Convert.ToString(TimeLog.WeekYearISO8601(Convert.ToDateTime(emplylog.ABSENT_DATE)))
                             });
                         }
 
@@ -347,43 +347,43 @@ namespace Employee_Attendance_Management
 
 
 
-                        foreach (var watched in emplylogs)
+                        foreach (var emplylog in emplylogs)
                         {
                             empTimeLog.Add(new EmployeeTimeLog_TextRepresentations
                             {
                                
-                                LOG_ID = watched.LOG_ID,
+                                LOG_ID = emplylog.LOG_ID,
 
-                                USER_ID = watched.USER_ID,
+                                USER_ID = emplylog.USER_ID,
                                 //Column 2: Employee Full Name
-                                FIRST_NAME = watched.FIRST_NAME,
-                                LAST_NAME = watched.LAST_NAME,
+                                FIRST_NAME = emplylog.FIRST_NAME,
+                                LAST_NAME = emplylog.LAST_NAME,
                                 
-                                DEPARTMENT = watched.DEPARTMENT,
+                                DEPARTMENT = emplylog.DEPARTMENT,
                               
-                                WORK_DATE_IN = Convert.ToDateTime(watched.WORK_DATE_IN), //(4) scanned work date
-                                WORK_DATE_OUT = Convert.ToDateTime(watched.WORK_DATE_OUT),
+                                WORK_DATE_IN = Convert.ToDateTime(emplylog.WORK_DATE_IN), //(4) scanned work date
+                                WORK_DATE_OUT = Convert.ToDateTime(emplylog.WORK_DATE_OUT),
                                
-                                DEPT_STANDARD_WORKDAY_HOURS =Convert.ToDecimal(watched.DEPT_STANDARD_WORKDAY_HOURS), 
+                                DEPT_STANDARD_WORKDAY_HOURS =Convert.ToDecimal(emplylog.DEPT_STANDARD_WORKDAY_HOURS), 
                                 //departmentwork hours(8)
-                                EXTRA_HOURS =Convert.ToDecimal(watched.EXTRA_HOURS),
-                                HOURS_WORKED = Convert.ToDecimal(watched.HOURS_WORKED),
-                                TYPE_ABSENCE = watched.TYPE_ABSENCE,
-                                ABSENT_HRS_APPROVED = Convert.ToDecimal(watched.ABSENT_HRS_APPROVED),
+                                EXTRA_HOURS =Convert.ToDecimal(emplylog.EXTRA_HOURS),
+                                HOURS_WORKED = Convert.ToDecimal(emplylog.HOURS_WORKED),
+                                TYPE_ABSENCE = emplylog.TYPE_ABSENCE,
+                                ABSENT_HRS_APPROVED = Convert.ToDecimal(emplylog.ABSENT_HRS_APPROVED),
                                
 
 
-                                ABSENT_DATE = Convert.ToDateTime(watched.ABSENT_DATE),
+                                ABSENT_DATE = Convert.ToDateTime(emplylog.ABSENT_DATE),
                                
-                                OrderByDate = Convert.ToDateTime(watched.OrderByDate),
+                                OrderByDate = Convert.ToDateTime(emplylog.OrderByDate),
                               
-                                WeekYear = watched.WORK_DATE_IN != null && watched.WORK_DATE_OUT !=null
+                                WeekYear = emplylog.WORK_DATE_IN != null && emplylog.WORK_DATE_OUT !=null
                                 ? Convert.ToString(
-                                    TimeLog.WeekOfYearISO8601(Convert.ToDateTime(watched.WORK_DATE_OUT))) + "/" +
-                                    Convert.ToString(TimeLog.WeekYearISO8601(Convert.ToDateTime(watched.WORK_DATE_OUT)))
+                                    TimeLog.WeekOfYearISO8601(Convert.ToDateTime(emplylog.WORK_DATE_OUT))) + "/" +
+                                    Convert.ToString(TimeLog.WeekYearISO8601(Convert.ToDateTime(emplylog.WORK_DATE_OUT)))
                                 : Convert.ToString(
-                                    TimeLog.WeekOfYearISO8601(Convert.ToDateTime(watched.ABSENT_DATE))) + "/" +
-                                    Convert.ToString(TimeLog.WeekYearISO8601(Convert.ToDateTime(watched.ABSENT_DATE)))
+                                    TimeLog.WeekOfYearISO8601(Convert.ToDateTime(emplylog.ABSENT_DATE))) + "/" +
+                                    Convert.ToString(TimeLog.WeekYearISO8601(Convert.ToDateTime(emplylog.ABSENT_DATE)))
                             });
                         }
                         i++;
