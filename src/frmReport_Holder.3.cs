@@ -182,23 +182,21 @@ namespace Employee_Attendance_Management
                         // threshold contributes 0, never a negative amount.
                         if(Convert.ToDecimal(twk.totalWeekHours)>OThoursbeginAfter)
                         {
-                            string userid = Convert.ToString(twk.userid);
                             // empOTTotal is zero on entry, because it is reset at the end of every
                             // pass. Each OTHour entry therefore holds just this one week's
                             // overtime.
                             empOTTotal = empOTTotal + Convert.ToDecimal(twk.totalWeekHours) - OThoursbeginAfter;
                             OTHour.Add(new EmployeeOT_Hours_TextRepresentations
                             {
-                                USER_ID = userid,
+                                USER_ID = twk.userid,
                                 OVERTIME_HOURS = empOTTotal
                             });
                         }
                         else if(Convert.ToDecimal(twk.totalWeekHours) <= OThoursbeginAfter)
                         {
-                            string userid = Convert.ToString(twk.userid);
                             OTHour.Add(new EmployeeOT_Hours_TextRepresentations
                             {
-                                USER_ID = userid,
+                                USER_ID = twk.userid,
                                 OVERTIME_HOURS = 0
                             });
                         }
@@ -412,20 +410,18 @@ namespace Employee_Attendance_Management
                         // 40 and a week of 42 gives 2.
                         if (Convert.ToDecimal(twk.totalWeekHours) > OThoursbeginAfter)
                         {
-                            string userid = Convert.ToString(twk.userid);
                             empOTTotal = empOTTotal + Convert.ToDecimal(twk.totalWeekHours) - OThoursbeginAfter;
                             OTHour.Add(new EmployeeOT_Hours_TextRepresentations
                             {
-                                USER_ID = userid,
+                                USER_ID = twk.userid,
                                 OVERTIME_HOURS = empOTTotal
                             });
                         }
                         else if (Convert.ToDecimal(twk.totalWeekHours) <= OThoursbeginAfter)
                         {
-                            string userid = Convert.ToString(twk.userid);
                             OTHour.Add(new EmployeeOT_Hours_TextRepresentations
                             {
-                                USER_ID = userid,
+                                USER_ID = twk.userid,
                                 OVERTIME_HOURS = 0
                             });
                         }
