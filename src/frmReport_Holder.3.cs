@@ -39,7 +39,7 @@ namespace Employee_Attendance_Management
                     decimal empOTTotal = 0;
                     // The weekly hours after which overtime starts, compared against each
                     // employee's weekly total of HOURS_WORKED.
-                    decimal OThoursbeginAfter = Convert.ToDecimal(LunchBreak.GetOvertime_HoursBeginAfter_WorkedHours());
+                    decimal OThoursbeginAfter = LunchBreak.GetOvertime_HoursBeginAfter_WorkedHours();
                     int i = 0;
 
                     //get time log for the criteria set
@@ -131,7 +131,7 @@ namespace Employee_Attendance_Management
                                     Convert.ToDecimal(emplylog.DEPT_STANDARD_WORKDAY_HOURS),
                                     //departmentwork hours(8)
                                 EXTRA_HOURS =Convert.ToDecimal(emplylog.EXTRA_HOURS),
-                                HOURS_WORKED = Convert.ToDecimal(emplylog.HOURS_WORKED),
+                                HOURS_WORKED = emplylog.HOURS_WORKED,
                                 TYPE_ABSENCE = emplylog.TYPE_ABSENCE,
                                 ABSENT_HRS_APPROVED = Convert.ToDecimal(emplylog.ABSENT_HRS_APPROVED),
 
@@ -180,19 +180,19 @@ namespace Employee_Attendance_Management
                         // Overtime for a week is only the part above OThoursbeginAfter. Example:
                         // threshold 40 and a week of 45.5 gives 5.5. A week at or under the
                         // threshold contributes 0, never a negative amount.
-                        if(Convert.ToDecimal(twk.totalWeekHours)>OThoursbeginAfter)
+                        if(twk.totalWeekHours>OThoursbeginAfter)
                         {
                             // empOTTotal is zero on entry, because it is reset at the end of every
                             // pass. Each OTHour entry therefore holds just this one week's
                             // overtime.
-                            empOTTotal = empOTTotal + Convert.ToDecimal(twk.totalWeekHours) - OThoursbeginAfter;
+                            empOTTotal = empOTTotal + twk.totalWeekHours - OThoursbeginAfter;
                             OTHour.Add(new EmployeeOT_Hours_TextRepresentations
                             {
                                 USER_ID = twk.userid,
                                 OVERTIME_HOURS = empOTTotal
                             });
                         }
-                        else if(Convert.ToDecimal(twk.totalWeekHours) <= OThoursbeginAfter)
+                        else if(twk.totalWeekHours <= OThoursbeginAfter)
                         {
                             OTHour.Add(new EmployeeOT_Hours_TextRepresentations
                             {
@@ -293,7 +293,7 @@ namespace Employee_Attendance_Management
                     var empTimeLog = new List<EmployeeTimeLog_TextRepresentations>();
                     var OTHour = new List<EmployeeOT_Hours_TextRepresentations>();
                     decimal empOTTotal = 0;
-                    decimal OThoursbeginAfter = Convert.ToDecimal(LunchBreak.GetOvertime_HoursBeginAfter_WorkedHours());
+                    decimal OThoursbeginAfter = LunchBreak.GetOvertime_HoursBeginAfter_WorkedHours();
                     int i = 0;
 
                     //get time log for the criteria set
@@ -365,7 +365,7 @@ namespace Employee_Attendance_Management
                                 DEPT_STANDARD_WORKDAY_HOURS =Convert.ToDecimal(emplylog.DEPT_STANDARD_WORKDAY_HOURS), 
                                 //departmentwork hours(8)
                                 EXTRA_HOURS =Convert.ToDecimal(emplylog.EXTRA_HOURS),
-                                HOURS_WORKED = Convert.ToDecimal(emplylog.HOURS_WORKED),
+                                HOURS_WORKED = emplylog.HOURS_WORKED,
                                 TYPE_ABSENCE = emplylog.TYPE_ABSENCE,
                                 ABSENT_HRS_APPROVED = Convert.ToDecimal(emplylog.ABSENT_HRS_APPROVED),
                                
@@ -408,16 +408,16 @@ namespace Employee_Attendance_Management
                     {
                         // Only hours above OThoursbeginAfter count as overtime. Example: threshold
                         // 40 and a week of 42 gives 2.
-                        if (Convert.ToDecimal(twk.totalWeekHours) > OThoursbeginAfter)
+                        if (twk.totalWeekHours > OThoursbeginAfter)
                         {
-                            empOTTotal = empOTTotal + Convert.ToDecimal(twk.totalWeekHours) - OThoursbeginAfter;
+                            empOTTotal = empOTTotal + twk.totalWeekHours - OThoursbeginAfter;
                             OTHour.Add(new EmployeeOT_Hours_TextRepresentations
                             {
                                 USER_ID = twk.userid,
                                 OVERTIME_HOURS = empOTTotal
                             });
                         }
-                        else if (Convert.ToDecimal(twk.totalWeekHours) <= OThoursbeginAfter)
+                        else if (twk.totalWeekHours <= OThoursbeginAfter)
                         {
                             OTHour.Add(new EmployeeOT_Hours_TextRepresentations
                             {
