@@ -267,20 +267,20 @@ namespace Employee_Attendance_Management
                     // or the absence date for absence rows.
                     department_TimeLog1.SetDataSource(items.Distinct().OrderByDescending(m => m.OrderByDate).Select(m => new EmployeeTimeLog_TextRepresentations
                     {
-                        LOG_ID = Convert.ToInt64(m.LOG_ID),
+                        LOG_ID = m.LOG_ID,
                         USER_ID = m.USER_ID,
                         FIRST_NAME = m.FIRST_NAME,
                         LAST_NAME = m.LAST_NAME,
                         DEPARTMENT = m.DEPARTMENT,
-                        WORK_DATE_IN = Convert.ToDateTime(m.WORK_DATE_IN),
-                        WORK_DATE_OUT = Convert.ToDateTime(m.WORK_DATE_OUT),
-                        DEPT_STANDARD_WORKDAY_HOURS = Convert.ToDecimal(m.DEPT_STANDARD_WORKDAY_HOURS),
-                        EXTRA_HOURS = Convert.ToDecimal(m.EXTRA_HOURS),
-                        HOURS_WORKED = Convert.ToDecimal(m.HOURS_WORKED),
+                        WORK_DATE_IN = m.WORK_DATE_IN,
+                        WORK_DATE_OUT = m.WORK_DATE_OUT,
+                        DEPT_STANDARD_WORKDAY_HOURS = m.DEPT_STANDARD_WORKDAY_HOURS,
+                        EXTRA_HOURS = m.EXTRA_HOURS,
+                        HOURS_WORKED = m.HOURS_WORKED,
                         TYPE_ABSENCE = m.TYPE_ABSENCE,
-                        ABSENT_HRS_APPROVED = Convert.ToDecimal(m.ABSENT_HRS_APPROVED),
-                        ABSENT_DATE = Convert.ToDateTime(m.ABSENT_DATE),
-                        OrderByDate = Convert.ToDateTime(m.OrderByDate),
+                        ABSENT_HRS_APPROVED = m.ABSENT_HRS_APPROVED,
+                        ABSENT_DATE = m.ABSENT_DATE,
+                        OrderByDate = m.OrderByDate,
                         WeekYear = m.WeekYear,
                         OVERTIME_HOURS = Convert.ToDecimal(m.OVERTIME_HOURS)
                     }));
@@ -483,20 +483,20 @@ namespace Employee_Attendance_Management
                     // before.
                     department_TimeLog1.SetDataSource(items.Distinct().OrderByDescending(m => m.OrderByDate).Select(m => new EmployeeTimeLog_TextRepresentations
                     {
-                        LOG_ID = Convert.ToInt64(m.LOG_ID),
+                        LOG_ID = m.LOG_ID,
                         USER_ID = m.USER_ID,
                         FIRST_NAME = m.FIRST_NAME,
                         LAST_NAME = m.LAST_NAME,
                         DEPARTMENT = m.DEPARTMENT,
-                        WORK_DATE_IN = Convert.ToDateTime(m.WORK_DATE_IN),
-                        WORK_DATE_OUT = Convert.ToDateTime(m.WORK_DATE_OUT),
-                        DEPT_STANDARD_WORKDAY_HOURS = Convert.ToDecimal(m.DEPT_STANDARD_WORKDAY_HOURS),
-                        EXTRA_HOURS = Convert.ToDecimal(m.EXTRA_HOURS),
-                        HOURS_WORKED = Convert.ToDecimal(m.HOURS_WORKED),
+                        WORK_DATE_IN = m.WORK_DATE_IN,
+                        WORK_DATE_OUT = m.WORK_DATE_OUT,
+                        DEPT_STANDARD_WORKDAY_HOURS = m.DEPT_STANDARD_WORKDAY_HOURS,
+                        EXTRA_HOURS = m.EXTRA_HOURS,
+                        HOURS_WORKED = m.HOURS_WORKED,
                         TYPE_ABSENCE = m.TYPE_ABSENCE,
-                        ABSENT_HRS_APPROVED = Convert.ToDecimal(m.ABSENT_HRS_APPROVED),
-                        ABSENT_DATE = Convert.ToDateTime(m.ABSENT_DATE),
-                        OrderByDate = Convert.ToDateTime(m.OrderByDate),
+                        ABSENT_HRS_APPROVED = m.ABSENT_HRS_APPROVED,
+                        ABSENT_DATE = m.ABSENT_DATE,
+                        OrderByDate = m.OrderByDate,
                         WeekYear = m.WeekYear,
                         OVERTIME_HOURS = Convert.ToDecimal(m.OVERTIME_HOURS)
                     }));
