@@ -161,7 +161,7 @@ namespace Employee_Attendance_Management
 
                     // Totals HOURS_WORKED per employee per WeekYear. Worked rows and absence rows
                     // in the same week land in the same group.
-                    var ThisWeekHours =
+                    var EmplyWeekHours =
                       (from emplyHrs in empTimeLog
                        group emplyHrs by new { emplyHrs.USER_ID, emplyHrs.WeekYear }
                            into g
@@ -175,28 +175,28 @@ namespace Employee_Attendance_Management
 
 
 
-                    foreach (var twk in ThisWeekHours)
+                    foreach (var emplyWeek in EmplyWeekHours)
                     {
                         // Overtime for a week is only the part above OThoursbeginAfter. Example:
                         // threshold 40 and a week of 45.5 gives 5.5. A week at or under the
                         // threshold contributes 0, never a negative amount.
-                        if(twk.totalWeekHours>OThoursbeginAfter)
+                        if(emplyWeek.totalWeekHours>OThoursbeginAfter)
                         {
                             // empOTTotal is zero on entry, because it is reset at the end of every
                             // pass. Each OTHour entry therefore holds just this one week's
                             // overtime.
-                            empOTTotal = empOTTotal + twk.totalWeekHours - OThoursbeginAfter;
+                            empOTTotal = empOTTotal + emplyWeek.totalWeekHours - OThoursbeginAfter;
                             OTHour.Add(new EmployeeOT_Hours_TextRepresentations
                             {
-                                USER_ID = twk.userid,
+                                USER_ID = emplyWeek.userid,
                                 OVERTIME_HOURS = empOTTotal
                             });
                         }
-                        else if(twk.totalWeekHours <= OThoursbeginAfter)
+                        else if(emplyWeek.totalWeekHours <= OThoursbeginAfter)
                         {
                             OTHour.Add(new EmployeeOT_Hours_TextRepresentations
                             {
-                                USER_ID = twk.userid,
+                                USER_ID = emplyWeek.userid,
                                 OVERTIME_HOURS = 0
                             });
                         }
@@ -390,7 +390,7 @@ namespace Employee_Attendance_Management
 
                     // Same weekly grouping as the unpaid branch: one total per employee and
                     // WeekYear.
-                    var ThisWeekHours =
+                    var EmplyWeekHours =
                       (from emplyHrs in empTimeLog
                        group emplyHrs by new { emplyHrs.USER_ID, emplyHrs.WeekYear }
                            into g
@@ -404,24 +404,24 @@ namespace Employee_Attendance_Management
 
 
 
-                    foreach (var twk in ThisWeekHours)
+                    foreach (var emplyWeek in EmplyWeekHours)
                     {
                         // Only hours above OThoursbeginAfter count as overtime. Example: threshold
                         // 40 and a week of 42 gives 2.
-                        if (twk.totalWeekHours > OThoursbeginAfter)
+                        if (emplyWeek.totalWeekHours > OThoursbeginAfter)
                         {
-                            empOTTotal = empOTTotal + twk.totalWeekHours - OThoursbeginAfter;
+                            empOTTotal = empOTTotal + emplyWeek.totalWeekHours - OThoursbeginAfter;
                             OTHour.Add(new EmployeeOT_Hours_TextRepresentations
                             {
-                                USER_ID = twk.userid,
+                                USER_ID = emplyWeek.userid,
                                 OVERTIME_HOURS = empOTTotal
                             });
                         }
-                        else if (twk.totalWeekHours <= OThoursbeginAfter)
+                        else if (emplyWeek.totalWeekHours <= OThoursbeginAfter)
                         {
                             OTHour.Add(new EmployeeOT_Hours_TextRepresentations
                             {
-                                USER_ID = twk.userid,
+                                USER_ID = emplyWeek.userid,
                                 OVERTIME_HOURS = 0
                             });
                         }
