@@ -44,7 +44,7 @@ namespace Employee_Attendance_Management
 
                     try
                     {
-                        ReportDocument subReport = (ReportDocument)mainHolder_Employee_IdCard1.Subreports["Employee_IdCard.rpt"];
+                        ReportDocument subReport = mainHolder_Employee_IdCard1.Subreports["Employee_IdCard.rpt"];
                         subReport.SetDataSource((from item in EMPLOYEE_INFO_IdCardR1
                                                  orderby item.DEPARTMENT
                                                  select new Employee_IdCard_TextRepresentations
@@ -86,7 +86,7 @@ namespace Employee_Attendance_Management
 
                     try
                     {
-                        ReportDocument subReport = (ReportDocument)mainHolder_Employee_IdCard1.Subreports["Employee_IdCard.rpt - 01"];
+                        ReportDocument subReport = mainHolder_Employee_IdCard1.Subreports["Employee_IdCard.rpt - 01"];
                         subReport.SetDataSource((from item in EMPLOYEE_INFO_IdCardR2
                                                  orderby item.DEPARTMENT
                                                  select new Employee_IdCard_TextRepresentations
@@ -130,7 +130,7 @@ namespace Employee_Attendance_Management
 
                     try
                     {
-                        ReportDocument subReport = (ReportDocument)mainHolder_Employee_IdCard1.Subreports["Employee_IdCard.rpt - 02"];
+                        ReportDocument subReport = mainHolder_Employee_IdCard1.Subreports["Employee_IdCard.rpt - 02"];
                         subReport.SetDataSource((from item in EMPLOYEE_INFO_IdCardR3
                                                  orderby item.DEPARTMENT
                                                  select new Employee_IdCard_TextRepresentations
@@ -172,7 +172,7 @@ namespace Employee_Attendance_Management
 
                     try
                     {
-                        ReportDocument subReport = (ReportDocument)mainHolder_Employee_IdCard1.Subreports["Employee_IdCard.rpt - 03"];
+                        ReportDocument subReport = mainHolder_Employee_IdCard1.Subreports["Employee_IdCard.rpt - 03"];
                         subReport.SetDataSource((from item in EMPLOYEE_INFO_IdCardR4
                                                  orderby item.DEPARTMENT
                                                  select new Employee_IdCard_TextRepresentations
@@ -215,7 +215,7 @@ namespace Employee_Attendance_Management
 
                     try
                     {
-                        ReportDocument subReport = (ReportDocument)mainHolder_Employee_IdCard1.Subreports["Employee_IdCard.rpt - 04"];
+                        ReportDocument subReport = mainHolder_Employee_IdCard1.Subreports["Employee_IdCard.rpt - 04"];
                         subReport.SetDataSource((from item in EMPLOYEE_INFO_IdCardR5
                                                  orderby item.DEPARTMENT
                                                  select new Employee_IdCard_TextRepresentations
@@ -258,7 +258,7 @@ namespace Employee_Attendance_Management
 
                     try
                     {
-                        ReportDocument subReport = (ReportDocument)mainHolder_Employee_IdCard1.Subreports["Employee_IdCard.rpt - 05"];
+                        ReportDocument subReport = mainHolder_Employee_IdCard1.Subreports["Employee_IdCard.rpt - 05"];
                         subReport.SetDataSource((from item in EMPLOYEE_INFO_IdCardR6
                                                  orderby item.DEPARTMENT
                                                  select new Employee_IdCard_TextRepresentations
@@ -301,7 +301,7 @@ namespace Employee_Attendance_Management
 
                     try
                     {
-                        ReportDocument subReport = (ReportDocument)mainHolder_Employee_IdCard1.Subreports["Employee_IdCard.rpt - 06"];
+                        ReportDocument subReport = mainHolder_Employee_IdCard1.Subreports["Employee_IdCard.rpt - 06"];
                         subReport.SetDataSource((from item in EMPLOYEE_INFO_IdCardR7
                                                  orderby item.DEPARTMENT
                                                  select new Employee_IdCard_TextRepresentations
@@ -345,7 +345,7 @@ namespace Employee_Attendance_Management
 
                     try
                     {
-                        ReportDocument subReport = (ReportDocument)mainHolder_Employee_IdCard1.Subreports["Employee_IdCard.rpt - 07"];
+                        ReportDocument subReport = mainHolder_Employee_IdCard1.Subreports["Employee_IdCard.rpt - 07"];
                         subReport.SetDataSource((from item in EMPLOYEE_INFO_IdCardR8
                                                  orderby item.DEPARTMENT
                                                  select new Employee_IdCard_TextRepresentations
