@@ -16,14 +16,14 @@ namespace Employee_Attendance_Management
         public string EncryptString(string ClearText)
         {
             //Default Key and Vector
-            byte[] Key = ASCIIEncoding.ASCII.GetBytes("CHANGE_ME_IV_16B");
-            byte[] Vector = ASCIIEncoding.ASCII.GetBytes("CHANGE_ME_KEY_32_BYTES_PLACEHOLD");
-            byte[] scr1 = System.Text.Encoding.UTF8.GetBytes(ClearText);
+            byte[] IV = ASCIIEncoding.ASCII.GetBytes("CHANGE_ME_IV_16B");
+            byte[] Key = ASCIIEncoding.ASCII.GetBytes("CHANGE_ME_KEY_32_BYTES_PLACEHOLD");
+            byte[] ClearData = System.Text.Encoding.UTF8.GetBytes(ClearText);
 
             SymmetricAlgorithm ERijndael = SymmetricAlgorithm.Create();
             MemoryStream EMemoryStream = new MemoryStream();
-            CryptoStream ECryptoStream = new CryptoStream(EMemoryStream, ERijndael.CreateEncryptor(Vector, Key), CryptoStreamMode.Write);
-            ECryptoStream.Write(scr1, 0, scr1.Length);
+            CryptoStream ECryptoStream = new CryptoStream(EMemoryStream, ERijndael.CreateEncryptor(Key, IV), CryptoStreamMode.Write);
+            ECryptoStream.Write(ClearData, 0, ClearData.Length);
             ECryptoStream.Close();
             return Convert.ToBase64String(EMemoryStream.ToArray());
         }
@@ -31,12 +31,12 @@ namespace Employee_Attendance_Management
         public string DecryptString(string EncryptedText)
         {
             //Default Key and Vector
-            byte[] Key = ASCIIEncoding.ASCII.GetBytes("CHANGE_ME_IV_16B");
-            byte[] Vector = ASCIIEncoding.ASCII.GetBytes("CHANGE_ME_KEY_32_BYTES_PLACEHOLD");
+            byte[] IV = ASCIIEncoding.ASCII.GetBytes("CHANGE_ME_IV_16B");
+            byte[] Key = ASCIIEncoding.ASCII.GetBytes("CHANGE_ME_KEY_32_BYTES_PLACEHOLD");
             byte[] EncryptedData = Convert.FromBase64String(EncryptedText);
             MemoryStream DMemoryStream = new MemoryStream();
             SymmetricAlgorithm DRijndael = SymmetricAlgorithm.Create();
-            CryptoStream DCryptoStream = new CryptoStream(DMemoryStream, DRijndael.CreateDecryptor(Vector, Key), CryptoStreamMode.Write);
+            CryptoStream DCryptoStream = new CryptoStream(DMemoryStream, DRijndael.CreateDecryptor(Key, IV), CryptoStreamMode.Write);
             DCryptoStream.Write(EncryptedData, 0, EncryptedData.Length);
             DCryptoStream.Close();
             return (System.Text.Encoding.UTF8.GetString(DMemoryStream.ToArray()));
