@@ -11,22 +11,22 @@ namespace Employee_Attendance_Management
         /// </summary>
         public static Int16? Int16_Fields(String field, String fieldValue)
         {
-            Int16? returValue = null;
+            Int16? returnValue = null;
 
             switch (field)
             {
                 case "VacationDays_Allocated":
-                    Int16 tempField;
-                    if (Int16.TryParse(fieldValue, out tempField))
+                    Int16 parsedValue;
+                    if (Int16.TryParse(fieldValue, out parsedValue))
                     {
-                        returValue = tempField;
+                        returnValue = parsedValue;
                     }
                     else
                     {
                         // An empty box means no value and is not an error.
                         if(fieldValue == string.Empty)
                         {
-                            returValue = null;
+                            returnValue = null;
                         }
                         else
                         {
@@ -43,7 +43,7 @@ namespace Employee_Attendance_Management
                     break;
             }
 
-            return returValue;
+            return returnValue;
         }
 
         #endregion
