@@ -512,16 +512,16 @@ namespace Employee_Attendance_Management
         /// <summary>
         /// Update employee presence status.
         /// </summary>
-        public void UpdatePresence(string valuePassed)
+        public void UpdatePresence(string UserId)
         {
             context = new EAMEntities();
             try
             {
-                List<EMPLOYEE> collection = context.EMPLOYEEs.Where(e => e.USER_ID == valuePassed).ToList();
+                List<EMPLOYEE> collection = context.EMPLOYEEs.Where(e => e.USER_ID == UserId).ToList();
                 // update
                 if (collection.Count > 0)
                 {
-                    EMPLOYEE original_employee = context.EMPLOYEEs.Where(e => e.USER_ID == valuePassed).First();
+                    EMPLOYEE original_employee = context.EMPLOYEEs.Where(e => e.USER_ID == UserId).First();
                     original_employee.PRESENCE = this.Presence;
                     context.SaveChanges();
                 }
@@ -720,13 +720,13 @@ namespace Employee_Attendance_Management
             result = false;
             context = new EAMEntities();
 
-            var employee_collection = context.TIME_LOG.Where(tl => tl.USER_ID == UserID).ToList();
+            var timeLog_collection = context.TIME_LOG.Where(tl => tl.USER_ID == UserID).ToList();
 
-            if (employee_collection.Count > 0)
+            if (timeLog_collection.Count > 0)
             {
                 result = true;
             }
-            else if (employee_collection.Count == 0)
+            else if (timeLog_collection.Count == 0)
             {
                 result = false;
             }
@@ -822,16 +822,16 @@ namespace Employee_Attendance_Management
         /// <summary>
         /// Query database by User ID
         /// </summary>
-        /// <param name="strName">User ID</param>
+        /// <param name="strUserID">User ID</param>
         /// <returns>System.Linq.IQueryable</returns>
-        public System.Linq.IQueryable FillBy_UserId_Search(string strName)
+        public System.Linq.IQueryable FillBy_UserId_Search(string strUserID)
         {
             context = new EAMEntities();
             System.Linq.IQueryable result;
 
             try
             {
-                var collection = context.EMPLOYEEs.OrderBy(d => d.USER_ID).Where(d => d.USER_ID.Contains(strName)).Select(d => new
+                var collection = context.EMPLOYEEs.OrderBy(d => d.USER_ID).Where(d => d.USER_ID.Contains(strUserID)).Select(d => new
                 {
                     UserID = d.USER_ID,
                     FirstName = d.FIRST_NAME,
