@@ -543,7 +543,7 @@ namespace Employee_Attendance_Management
             context = new EAMEntities();
             try
             {
-                var collection = context.EMPLOYEEs.Where(e => e.STATUS == statusType).OrderBy(e => e.LAST_NAME).Select(e => new
+                result = context.EMPLOYEEs.Where(e => e.STATUS == statusType).OrderBy(e => e.LAST_NAME).Select(e => new
                 {
                     UserID = e.USER_ID,
                     FirstName = e.FIRST_NAME,
@@ -551,8 +551,6 @@ namespace Employee_Attendance_Management
                     Department = e.DEPARTMENT,
                     Status = e.STATUS
                 });
-
-                result = collection;
             }
             catch (Exception)
             {
@@ -573,7 +571,7 @@ namespace Employee_Attendance_Management
             System.Linq.IQueryable result;
             try
             {
-                var collection = context.EMPLOYEEs.Where(e => e.STATUS == "Active").OrderBy(e => e.LAST_NAME).Select(e => new
+                result = context.EMPLOYEEs.Where(e => e.STATUS == "Active").OrderBy(e => e.LAST_NAME).Select(e => new
                 {
                     LastName = e.LAST_NAME,
                     FirstName = e.FIRST_NAME,
@@ -581,8 +579,6 @@ namespace Employee_Attendance_Management
                     Department = e.DEPARTMENT,
                     PresenceStatus = e.PRESENCE
                 });
-
-                result = collection;
             }
             catch (Exception)
             {
@@ -604,8 +600,7 @@ namespace Employee_Attendance_Management
             context = new EAMEntities();
             try
             {
-                var employee = context.EMPLOYEEs.Where(e => e.USER_ID == strID).FirstOrDefault();
-                result = employee;
+                result = context.EMPLOYEEs.Where(e => e.USER_ID == strID).FirstOrDefault();
             }
             catch (Exception)
             {
@@ -625,12 +620,10 @@ namespace Employee_Attendance_Management
 
             try
             {
-                var collection = context.EMPLOYEE_STATUS.OrderBy(es => es.STATUS).Select(es => new
+                result = context.EMPLOYEE_STATUS.OrderBy(es => es.STATUS).Select(es => new
                 {
                     Status = es.STATUS
                 });
-
-                result = collection;
             }
             catch (Exception)
             {
@@ -769,7 +762,7 @@ namespace Employee_Attendance_Management
             
             try
             {
-                var collection = context.EMPLOYEEs.OrderBy(d => d.FIRST_NAME).Where(d => d.FIRST_NAME.Contains(strName)).Select(d => new
+                result = context.EMPLOYEEs.OrderBy(d => d.FIRST_NAME).Where(d => d.FIRST_NAME.Contains(strName)).Select(d => new
                 {
                     UserID = d.USER_ID,
                     FirstName = d.FIRST_NAME,
@@ -777,8 +770,6 @@ namespace Employee_Attendance_Management
                     Department = d.DEPARTMENT,
                     Status = d.STATUS
                 });
-
-                result = collection;
             }
             catch (Exception)
             {
@@ -800,7 +791,7 @@ namespace Employee_Attendance_Management
             
             try
             {
-                var collection = context.EMPLOYEEs.OrderBy(d => d.LAST_NAME).Where(d => d.LAST_NAME.Contains(strName)).Select(d => new
+                result = context.EMPLOYEEs.OrderBy(d => d.LAST_NAME).Where(d => d.LAST_NAME.Contains(strName)).Select(d => new
                 {
                     UserID = d.USER_ID,
                     FirstName = d.FIRST_NAME,
@@ -808,8 +799,6 @@ namespace Employee_Attendance_Management
                     Department = d.DEPARTMENT,
                     Status = d.STATUS
                 });
-
-                result = collection;
             }
             catch (Exception)
             {
@@ -831,7 +820,7 @@ namespace Employee_Attendance_Management
 
             try
             {
-                var collection = context.EMPLOYEEs.OrderBy(d => d.USER_ID).Where(d => d.USER_ID.Contains(strUserID)).Select(d => new
+                result = context.EMPLOYEEs.OrderBy(d => d.USER_ID).Where(d => d.USER_ID.Contains(strUserID)).Select(d => new
                 {
                     UserID = d.USER_ID,
                     FirstName = d.FIRST_NAME,
@@ -839,8 +828,6 @@ namespace Employee_Attendance_Management
                     Department = d.DEPARTMENT,
                     Status = d.STATUS
                 });
-
-                result = collection;
             }
             catch (Exception)
             {
