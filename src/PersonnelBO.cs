@@ -1084,7 +1084,7 @@ namespace Employee_Attendance_Management
             
             employee.Notes = fieldStrings[16];
 
-            if (Convert.ToInt16(fieldIntegers[0]) >= -32768 && Convert.ToInt16(fieldIntegers[0]) <= 32767) 
+            if (Convert.ToInt16(fieldIntegers[0]) >= short.MinValue && Convert.ToInt16(fieldIntegers[0]) <= short.MaxValue) 
             {
                 employee.VacationDaysAllocated = fieldIntegers[0];
             }
