@@ -396,15 +396,15 @@ namespace Employee_Attendance_Management
         //----------------------------/
         public void Delete_PersonnelRequest_Detail(string requestID)
         {
-            List<PERSONNEL_REQUEST_DETAILS> pr;
+            List<PERSONNEL_REQUEST_DETAILS> detailsList;
             context = new EAMEntities();
 
-            pr = (from rd in context.
+            detailsList = (from rd in context.
                       PERSONNEL_REQUEST_DETAILS
                   where rd.REQUEST_ID == requestID
                   select rd).ToList();
 
-               foreach (PERSONNEL_REQUEST_DETAILS detail in pr)
+               foreach (PERSONNEL_REQUEST_DETAILS detail in detailsList)
                    context.PERSONNEL_REQUEST_DETAILS.DeleteObject(detail);
                context.SaveChanges();
         }
@@ -418,16 +418,16 @@ namespace Employee_Attendance_Management
         {
             int count;
             EAMEntities context;
-            List<PERSONNEL_REQUEST_DETAILS> pr;
+            List<PERSONNEL_REQUEST_DETAILS> detailsList;
 
             count = 0;
             context = new EAMEntities();
 
-            pr = (from rd in context.PERSONNEL_REQUEST_DETAILS
+            detailsList = (from rd in context.PERSONNEL_REQUEST_DETAILS
                   where rd.REQUEST_ID == requestID
                   select rd).ToList();
 
-            count = pr.Count;
+            count = detailsList.Count;
 
             return count;
         }
@@ -562,7 +562,7 @@ namespace Employee_Attendance_Management
             bool exceedsAlloc;
             double count;
             double count_HalfDay;
-            double countTotal_HalfDay;
+            double count_AppliedDays;
             double inclCount_WIPReq;
             List<PERSONNEL_REQUEST> pr_List;
             List<PERSONNEL_REQUEST> pr_List_HalfDay;
@@ -575,7 +575,7 @@ namespace Employee_Attendance_Management
             exceedsAlloc = false;
             count = 0;
             count_HalfDay = 0;
-            countTotal_HalfDay = 0;
+            count_AppliedDays = 0;
             inclCount_WIPReq = 0;
 
             vacFiscalStart = Vacation_FiscalPeriod.GetVacation_FiscalStart();
@@ -622,10 +622,10 @@ namespace Employee_Attendance_Management
             //-------------------------------------/
             // TOTAL VACATION DAYS ALLOCATION TAKEN //
             //-------------------------------------/
-            countTotal_HalfDay = count + count_HalfDay;
+            count_AppliedDays = count + count_HalfDay;
             // vacDaysReq is a whole number, so the pending request is always counted in full days
             // even if some of its days will be half days.
-            inclCount_WIPReq = countTotal_HalfDay + vacDaysReq;
+            inclCount_WIPReq = count_AppliedDays + vacDaysReq;
 
 
             // IsVacationDays_Accrued is called again in the else-if. If it returned different
@@ -676,7 +676,7 @@ namespace Employee_Attendance_Management
         //-----------------------------------//
         //  Get RequestType from Employee_Request Table
         //------------------------------------/
-        public static string Get_RequestType(string strValue)
+        public static string Get_RequestType(string strRequestID)
         {
             EAMEntities context;
             string strOut;
@@ -685,13 +685,13 @@ namespace Employee_Attendance_Management
 
             strOut = string.Empty;
 
-            if (strValue == null || strValue == string.Empty)
+            if (strRequestID == null || strRequestID == string.Empty)
                 strOut = string.Empty;
             else
-                if (strValue != null || strValue != string.Empty)
+                if (strRequestID != null || strRequestID != string.Empty)
                 {
                     pr = (from per in context.PERSONNEL_REQUEST
-                          where per.REQUEST_ID == strValue
+                          where per.REQUEST_ID == strRequestID
                           select per).FirstOrDefault<PERSONNEL_REQUEST>();
                     if (pr != null)
                         strOut = pr.REQUEST_TYPE;
@@ -702,7 +702,7 @@ namespace Employee_Attendance_Management
         //------------------------------------/
         //  Get UserID from Employee_Request Table
         //------------------------------------/
-        public static string Get_UserId(string strValue)
+        public static string Get_UserId(string strRequestID)
         {
             EAMEntities context;
             string strOut;
@@ -711,13 +711,13 @@ namespace Employee_Attendance_Management
 
             strOut = string.Empty;
 
-            if (strValue == null || strValue == string.Empty)
+            if (strRequestID == null || strRequestID == string.Empty)
                 strOut = string.Empty;
             else
-                if (strValue != null || strValue != string.Empty)
+                if (strRequestID != null || strRequestID != string.Empty)
                 {
                     pr = (from per in context.PERSONNEL_REQUEST
-                          where per.REQUEST_ID == strValue
+                          where per.REQUEST_ID == strRequestID
                           select per).FirstOrDefault<PERSONNEL_REQUEST>();
                     if (pr != null)
                         strOut = pr.USER_ID;
@@ -755,11 +755,11 @@ namespace Employee_Attendance_Management
         public static void PersonnelRequest_FieldInputCheck(string[] fieldStrings, DateTime? dateTimeRequestSent)
         {
             string strRequestID = string.Empty;
-            PersonnelRequest strengthObj = new PersonnelRequest();
+            PersonnelRequest personnelRequest = new PersonnelRequest();
 
             if (fieldStrings[0].Length > 0 && fieldStrings[0].Length <= PersonnelRequest.REQUEST_ID_LIMIT)
             {
-                strengthObj.RequestID = fieldStrings[0];
+                personnelRequest.RequestID = fieldStrings[0];
                 // strRequestID stays empty when the ID is rejected. The save then looks up an
                 // empty key and, finding none, tries to insert a null RequestID, which the key
                 // column refuses, so the not-saved message follows and nothing is stored.
@@ -772,7 +772,7 @@ namespace Employee_Attendance_Management
 
             if (fieldStrings[1].Length > 0 && fieldStrings[1].Length <= PersonnelRequest.REQUEST_TYPE_LIMIT)
             {
-                strengthObj.RequestType = fieldStrings[1];
+                personnelRequest.RequestType = fieldStrings[1];
             }
             else if (fieldStrings[1].Length > PersonnelRequest.REQUEST_TYPE_LIMIT)
             {
@@ -781,7 +781,7 @@ namespace Employee_Attendance_Management
 
             if (fieldStrings[2].Length > 0 && fieldStrings[2].Length <= PersonnelRequest.USER_ID_LIMIT)
             {
-                strengthObj.UserID = fieldStrings[2];
+                personnelRequest.UserID = fieldStrings[2];
             }
             else if (fieldStrings[2].Length > PersonnelRequest.USER_ID_LIMIT)
             {
@@ -789,11 +789,11 @@ namespace Employee_Attendance_Management
             }
 
             // Notes have no length check and are copied as given.
-            strengthObj.Notes = fieldStrings[3];
+            personnelRequest.Notes = fieldStrings[3];
 
             if (fieldStrings[4].Length > 0 && fieldStrings[4].Length <= PersonnelRequest.STATUS_LIMIT)
             {
-                strengthObj.Status = fieldStrings[4];
+                personnelRequest.Status = fieldStrings[4];
             }
             else if (fieldStrings[4].Length > PersonnelRequest.STATUS_LIMIT)
             {
@@ -801,16 +801,16 @@ namespace Employee_Attendance_Management
             }if(dateTimeRequestSent >= DateTime.MinValue &&
                 dateTimeRequestSent <= DateTime.MaxValue)
             {
-                strengthObj.DateRequestSent = Convert.ToDateTime(dateTimeRequestSent);
+                personnelRequest.DateRequestSent = Convert.ToDateTime(dateTimeRequestSent);
             }
             else
             {
-                strengthObj.DateRequestSent = null;
+                personnelRequest.DateRequestSent = null;
             }
 
             // Saves even when some fields were rejected above, using the values that were
             // accepted.
-            strengthObj.AddSave_PersonnelRequest(strRequestID);
+            personnelRequest.AddSave_PersonnelRequest(strRequestID);
         }
 
         //------------------------------/
@@ -819,13 +819,13 @@ namespace Employee_Attendance_Management
         public static void PersonnelRequestDetails_Save(string requestID, DateTime? requestedDate, bool halfDayAllocation)
         {
 
-            PersonnelRequest strengthObj = new PersonnelRequest();
+            PersonnelRequest personnelRequest = new PersonnelRequest();
 
-            strengthObj.RequestID_Details = requestID;
-            strengthObj.RequestedDate_Details = requestedDate;
-            strengthObj.HalfDayAllocation = halfDayAllocation;
+            personnelRequest.RequestID_Details = requestID;
+            personnelRequest.RequestedDate_Details = requestedDate;
+            personnelRequest.HalfDayAllocation = halfDayAllocation;
 
-            strengthObj.Save_PersonnelRequest_Details();
+            personnelRequest.Save_PersonnelRequest_Details();
         }
 
 
