@@ -443,7 +443,7 @@ namespace Employee_Attendance_Management
 
             try
             {
-                var personnelRequest = (from pr in context.PERSONNEL_REQUEST
+                FillAll_PersonalRequest = (from pr in context.PERSONNEL_REQUEST
                                         where pr.USER_ID == employeeID
                                         orderby pr.REQUEST_ID descending
                                         select new
@@ -455,8 +455,6 @@ namespace Employee_Attendance_Management
                                             pr.STATUS
                                         }                                      
                                         );
-
-                FillAll_PersonalRequest = personnelRequest;
             }
             catch (Exception)
             {
