@@ -438,12 +438,12 @@ namespace Employee_Attendance_Management
         //----------------------------/
         public IQueryable FillAll_PersonalRequest(string employeeID)
         {
-            IQueryable FillAll_PersonalRequest;
+            IQueryable result;
             context = new EAMEntities();
 
             try
             {
-                FillAll_PersonalRequest = (from pr in context.PERSONNEL_REQUEST
+                result = (from pr in context.PERSONNEL_REQUEST
                                         where pr.USER_ID == employeeID
                                         orderby pr.REQUEST_ID descending
                                         select new
@@ -461,7 +461,7 @@ namespace Employee_Attendance_Management
                 throw;
             }
 
-            return FillAll_PersonalRequest;
+            return result;
         }
 
         //----------------------------/
@@ -471,11 +471,11 @@ namespace Employee_Attendance_Management
         {
             context = new EAMEntities();
 
-            PERSONNEL_REQUEST PERSONNEL_REQUEST;
+            PERSONNEL_REQUEST result;
             try
             {
                 // Returns null when no request has the key, rather than throwing.
-                PERSONNEL_REQUEST = (
+                result = (
                     from p in context.PERSONNEL_REQUEST
                     where p.REQUEST_ID == strID
                     select p).FirstOrDefault<PERSONNEL_REQUEST>();
@@ -485,7 +485,7 @@ namespace Employee_Attendance_Management
                 throw;
             }
 
-            return PERSONNEL_REQUEST;
+            return result;
 
         }
 
