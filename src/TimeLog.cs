@@ -746,8 +746,8 @@ namespace Employee_Attendance_Management
             if (fieldDecimal[0].Value == 0)
             { timelog.DeptStandard_WorkDayHours = new decimal(0); }
             else if (Convert.ToDecimal(fieldDecimal[0])
-                     >= -79228162514264337593543950335m && Convert.ToDecimal(fieldDecimal[0])
-                     <= 79228162514264337593543950335m)
+                     >= decimal.MinValue && Convert.ToDecimal(fieldDecimal[0])
+                     <= decimal.MaxValue)
             {
                 timelog.DeptStandard_WorkDayHours = fieldDecimal[0];
             }
@@ -757,8 +757,8 @@ namespace Employee_Attendance_Management
             if (fieldDecimal[1].Value == 0)
             { timelog.ExtraHours_Worked = new decimal(0); }
             else if (Convert.ToDecimal(fieldDecimal[1])
-                     >= -79228162514264337593543950335m && Convert.ToDecimal(fieldDecimal[1])
-                     <= 79228162514264337593543950335m)
+                     >= decimal.MinValue && Convert.ToDecimal(fieldDecimal[1])
+                     <= decimal.MaxValue)
             {
                 timelog.ExtraHours_Worked = fieldDecimal[1];
             }
@@ -766,8 +766,8 @@ namespace Employee_Attendance_Management
             // field value for Absent Hours Approved
 
             if (Convert.ToDecimal(fieldDecimal[2].Value)
-                    >= -79228162514264337593543950335m && Convert.ToDecimal(fieldDecimal[2].Value)
-                    <= 79228162514264337593543950335m)
+                    >= decimal.MinValue && Convert.ToDecimal(fieldDecimal[2].Value)
+                    <= decimal.MaxValue)
             {
                 timelog.Absent_Hrs_Approved = fieldDecimal[2];
             }
