@@ -156,7 +156,7 @@ namespace Employee_Attendance_Management
                          });
                  // The projection is an anonymous type, so callers can only bind to it or read it
                  // through reflection.
-                 iQ = q as IQueryable;
+                 iQ = q;
             }
             catch(Exception)
             {
@@ -179,7 +179,7 @@ namespace Employee_Attendance_Management
                          {
                              DEPARTMENT_NAME = d.DEPARTMENT_NAME
                          });
-                iQ = q as IQueryable;
+                iQ = q;
             }
             catch (Exception)
             {

@@ -765,8 +765,8 @@ namespace Employee_Attendance_Management
 
             // field value for Absent Hours Approved
 
-            if (Convert.ToDecimal(fieldDecimal[2].Value)
-                    >= decimal.MinValue && Convert.ToDecimal(fieldDecimal[2].Value)
+            if (fieldDecimal[2].Value
+                    >= decimal.MinValue && fieldDecimal[2].Value
                     <= decimal.MaxValue)
             {
                 timelog.Absent_Hrs_Approved = fieldDecimal[2];

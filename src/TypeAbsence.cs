@@ -98,11 +98,11 @@ namespace Employee_Attendance_Management
                 {
                     if (value == null)
                     {
-                        hoursApproved = (Decimal?)null;
+                        hoursApproved = null;
                     }
                     else
                     {
-                        hoursApproved = (Decimal?)value;
+                        hoursApproved = value;
                     }
                 }
                 catch
@@ -344,14 +344,14 @@ namespace Employee_Attendance_Management
             // the database query.
             if (strValue == " ")
             {
-                return (decimal?)null;
+                return null;
             }
             else
             {
                 TYPE_ABSENCE absence = context.TYPE_ABSENCE.Where(ta => ta.ABSENCE_DESCRIPTION == strValue).FirstOrDefault();
                 // A description matching no type returns null, as a single space does.
                 if (absence == null)
-                    return (decimal?)null;
+                    return null;
                 // Convert.ToDecimal turns a null HOURS_APPROVED into 0. This lookup therefore
                 // returns 0 rather than null for a type with no approved hours.
                 return Convert.ToDecimal(absence.HOURS_APPROVED);
