@@ -196,7 +196,7 @@ namespace Employee_Attendance_Management {
                 // method returns.
                 string[] results = context.STATE_PROVINCE.OrderBy(sp => sp.ROW_ID).Select(sp => sp.STATE_PROVINCE_NAME).ToArray();
                
-                return results.ToArray();
+                return results;
             } 
             catch (Exception)
             { 
@@ -212,7 +212,7 @@ namespace Employee_Attendance_Management {
             {
                 string[] results = context.STATE_PROVINCE.OrderBy(sp => sp.ROW_ID).Select(sp => sp.STATE_PROV_ABBR).ToArray();
 
-                return results.ToArray();
+                return results;
             } 
             catch (Exception) 
             { 

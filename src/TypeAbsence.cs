@@ -397,7 +397,7 @@ namespace Employee_Attendance_Management
                 // A null OBSOLETE is treated as active, so only rows explicitly flagged true are
                 // left out of this list.
                 string[] absenceDes = context.TYPE_ABSENCE.Where(ta => (ta.OBSOLETE == false) || (ta.OBSOLETE == null)).OrderBy(ta => ta.ABSENCE_DESCRIPTION).Select(ta => ta.ABSENCE_DESCRIPTION).ToArray();
-                return absenceDes.ToArray();
+                return absenceDes;
             }
             catch (Exception)
             {
