@@ -201,7 +201,7 @@ namespace Employee_Attendance_Management
                 return query;
 
             }
-            catch (Exception error)
+            catch (Exception)
             {
                 throw;
             }
@@ -221,7 +221,7 @@ namespace Employee_Attendance_Management
                 return query;
 
             }
-            catch (Exception error)
+            catch (Exception)
             {
                 throw;
             }
@@ -248,7 +248,7 @@ namespace Employee_Attendance_Management
                 return sort;
 
             }
-            catch (Exception error)
+            catch (Exception)
             {
                 throw;
             }

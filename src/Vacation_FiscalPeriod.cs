@@ -142,7 +142,7 @@ namespace Employee_Attendance_Management
         public static decimal GetVacationDays_Accrued(string employeeID)
         {
             EAMEntities context = new EAMEntities();
-            decimal returnValue = 0, returnValue_1 = 0;
+            decimal returnValue = 0;
 
             var get_VacationDaysAlloc = context.EMPLOYEEs.Where(e => e.USER_ID == employeeID)
                 .Select(e => new { e.VACATION_DAYS_ALLOCATED }).FirstOrDefault();
