@@ -385,7 +385,7 @@ namespace Employee_Attendance_Management
             }
             #endregion
             #region Last_Name
-            if ((fieldStrings[3].Length > 0) && (fieldStrings[3].Length <= FIRST_NAME_LIMIT))
+            if ((fieldStrings[3].Length > 0) && (fieldStrings[3].Length <= LAST_NAME_LIMIT))
             {
                 Admin_Info.LastName = fieldStrings[3];
             }
