@@ -166,10 +166,10 @@ namespace Employee_Attendance_Management
                 {
                     // The row is queried twice, first to test for existence and then to fetch the
                     // entity being changed.
-                    List<TYPE_ABSENCE> intEmplRowid = context.TYPE_ABSENCE.Where(ta => ta.ROW_ID == intRowid).ToList();
+                    List<TYPE_ABSENCE> matchingRows = context.TYPE_ABSENCE.Where(ta => ta.ROW_ID == intRowid).ToList();
 
                     // If no row has this ROW_ID, nothing is written and no message is shown.
-                    if (intEmplRowid.Count > 0)
+                    if (matchingRows.Count > 0)
                     {
                         TYPE_ABSENCE update_type_absence = context.TYPE_ABSENCE.Where(ta => ta.ROW_ID == intRowid).First();
                         update_type_absence.ABSENCE_ID = AbsenceID;
@@ -201,9 +201,9 @@ namespace Employee_Attendance_Management
             // This method has no try block, so query and save exceptions reach the caller.
             context = new EAMEntities();
 
-            List<TYPE_ABSENCE> intEmplRowid = context.TYPE_ABSENCE.Where(ta => ta.ROW_ID == intRowid).ToList();
+            List<TYPE_ABSENCE> matchingRows = context.TYPE_ABSENCE.Where(ta => ta.ROW_ID == intRowid).ToList();
 
-            if (intEmplRowid.Count > 0)
+            if (matchingRows.Count > 0)
             {
                 TYPE_ABSENCE delete_type_absence = context.TYPE_ABSENCE.Where(ta => ta.ROW_ID == intRowid).First();
 
@@ -226,22 +226,22 @@ namespace Employee_Attendance_Management
         {
             EAMEntities context = new EAMEntities();
 
-            bool strAbsenceValue = false;
+            bool isDuplicate = false;
 
             // The comparison runs in the database, so case and trailing-space handling follow the
             // database collation.
-            List<TYPE_ABSENCE> intTypeAbsenceValue = context.TYPE_ABSENCE.Where(ta => ta.ABSENCE_ID == strValue).ToList();
+            List<TYPE_ABSENCE> sameIdAbsences = context.TYPE_ABSENCE.Where(ta => ta.ABSENCE_ID == strValue).ToList();
 
-            if (intTypeAbsenceValue.Count > 0)
+            if (sameIdAbsences.Count > 0)
             {
-                strAbsenceValue = true; // Duplicate detected!
+                isDuplicate = true; // Duplicate detected!
             }
-            else if (intTypeAbsenceValue.Count == 0)
+            else if (sameIdAbsences.Count == 0)
             {
-                strAbsenceValue = false; // No Duplicates detected.
+                isDuplicate = false; // No Duplicates detected.
             }
 
-            return strAbsenceValue;
+            return isDuplicate;
         }
 
         /// <summary>
@@ -259,13 +259,13 @@ namespace Employee_Attendance_Management
 
             // The time log is matched on the string stored in its TYPE_ABSENCE column. The value
             // passed must be in the same form as that column.
-            List<TIME_LOG> intTypeAbsenceValue = context.TIME_LOG.Where(tl => tl.TYPE_ABSENCE == strValue).ToList();
+            List<TIME_LOG> timeLogs = context.TIME_LOG.Where(tl => tl.TYPE_ABSENCE == strValue).ToList();
 
-            if (intTypeAbsenceValue.Count > 0)
+            if (timeLogs.Count > 0)
             {
                 hasRecords = true;
             }
-            else if (intTypeAbsenceValue.Count == 0)
+            else if (timeLogs.Count == 0)
             {
                 hasRecords = false;
             }
@@ -294,8 +294,8 @@ namespace Employee_Attendance_Management
             }
             else
             {
-                TYPE_ABSENCE intAbsenceID = context.TYPE_ABSENCE.Where(ta => ta.ABSENCE_DESCRIPTION == strValue).FirstOrDefault();
-                return strAbsenceID = intAbsenceID == null ? strAbsenceID : intAbsenceID.ABSENCE_ID;
+                TYPE_ABSENCE absence = context.TYPE_ABSENCE.Where(ta => ta.ABSENCE_DESCRIPTION == strValue).FirstOrDefault();
+                return strAbsenceID = absence == null ? strAbsenceID : absence.ABSENCE_ID;
             }
         }
 
