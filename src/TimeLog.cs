@@ -353,20 +353,20 @@ namespace Employee_Attendance_Management
                 TimeSpan ts = dateOut - dateIn;
 
                 // type casting to decimal value
-                decimal tot_days = Convert.ToDecimal(ts.TotalMinutes);
+                decimal tot_minutes = Convert.ToDecimal(ts.TotalMinutes);
 
                 // standard hours computation performed below
-                if ((tot_days > decHrsWorked) &&
-                    (late_grace_time >= (decLimit - (tot_days - decLunchBreak)))) // accumulate standard hours
+                if ((tot_minutes > decHrsWorked) &&
+                    (late_grace_time >= (decLimit - (tot_minutes - decLunchBreak)))) // accumulate standard hours
                 {
                     // The credit is stored in hours, not minutes, because this is the unscaled
-                    // department value. When tot_days does not exceed decHrsWorked, neither branch
+                    // department value. When tot_minutes does not exceed decHrsWorked, neither branch
                     // runs and the credit stays 0.
                     decStandardWorkDay = Convert.ToDecimal(Department.GetDept_StandarWorkDay_Hours(
                                                          PersonnelBO.Get_EmployeeDept(strUserId)));
                 }
-                else if ((tot_days > decHrsWorked) &&
-                         (late_grace_time < (decLimit - (tot_days - decLunchBreak)))) // zero value only
+                else if ((tot_minutes > decHrsWorked) &&
+                         (late_grace_time < (decLimit - (tot_minutes - decLunchBreak)))) // zero value only
                 {
                     decStandardWorkDay = new decimal(0);
                 }
@@ -556,7 +556,7 @@ namespace Employee_Attendance_Management
             
             try
             {
-                TIME_LOG tlog = context.TIME_LOG.Where(emply => emply.LOG_ID == logID).FirstOrDefault();
+                TIME_LOG tlog = context.TIME_LOG.Where(tl => tl.LOG_ID == logID).FirstOrDefault();
 
                 return tlog;
             }
