@@ -149,8 +149,8 @@ namespace Employee_Attendance_Management
                 }
                 else if (Rowid > 0)
                 {
-                    List<ADMIN_LOGIN> duplicate_adminIDsPass = context.ADMIN_LOGIN.Where(a => a.ROW_ID == Rowid).ToList();
-                    if (duplicate_adminIDsPass.Count > 0)
+                    List<ADMIN_LOGIN> matchingAdmins = context.ADMIN_LOGIN.Where(a => a.ROW_ID == Rowid).ToList();
+                    if (matchingAdmins.Count > 0)
                     {
 
                         ADMIN_LOGIN adminToUpdate = context.ADMIN_LOGIN.Where(a => a.ROW_ID == Rowid).First();
@@ -176,8 +176,8 @@ namespace Employee_Attendance_Management
         {
             context = new EAMEntities();
 
-            List<ADMIN_LOGIN> duplicate_adminIDsPass = context.ADMIN_LOGIN.Where(a => a.ADMIN_ID == valuePassed).ToList();
-            if (duplicate_adminIDsPass.Count > 0)
+            List<ADMIN_LOGIN> matchingAdmins = context.ADMIN_LOGIN.Where(a => a.ADMIN_ID == valuePassed).ToList();
+            if (matchingAdmins.Count > 0)
             {
 
                 ADMIN_LOGIN adminToDelete = context.ADMIN_LOGIN.Where(a => a.ADMIN_ID == valuePassed).First();
@@ -237,7 +237,7 @@ namespace Employee_Attendance_Management
             {
                 IOrderedQueryable<ADMIN_LOGIN> query = context.ADMIN_LOGIN.OrderBy(a => a.LAST_NAME);
 
-                IQueryable sort = query.Select(
+                IQueryable admins = query.Select(
                                         a => new
                                         {
                                             a.ADMIN_ID,
@@ -245,7 +245,7 @@ namespace Employee_Attendance_Management
                                             a.LAST_NAME,
                                             a.EMAIL_ADDRESS
                                         });
-                return sort;
+                return admins;
 
             }
             catch (Exception)
@@ -311,19 +311,19 @@ namespace Employee_Attendance_Management
         #region Employee
         public static Int16? Int16_Fields(string field, string fieldValue)
         {
-            Int16? placeHolden16 = null;
+            Int16? returnValue = null;
 
             switch (field)
             {
                 case "VacationDays_Allocated":
-                    Int16 testValue4 = 0;
-                    if (Int16.TryParse(fieldValue, out testValue4) == true)
+                    Int16 parsedValue = 0;
+                    if (Int16.TryParse(fieldValue, out parsedValue) == true)
                     {
-                        placeHolden16 = Convert.ToInt16(fieldValue);
+                        returnValue = Convert.ToInt16(fieldValue);
                     }
                     else if (fieldValue == string.Empty)
                     {
-                        placeHolden16 = null;
+                        returnValue = null;
                     }
                     else
                     {
@@ -336,7 +336,7 @@ namespace Employee_Attendance_Management
                     break;
             }
 
-            return placeHolden16;
+            return returnValue;
 
         }
         #endregion
