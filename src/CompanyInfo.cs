@@ -191,10 +191,10 @@ namespace Employee_Attendance_Management
 
         public static string Get_CompanyName()
         {
-            EAMEntities companyInfo = new EAMEntities();
+            EAMEntities context = new EAMEntities();
             // Takes whichever row the database returns first, with no ordering, so with several
             // company rows the name is not fixed. With no rows the name is empty.
-            COMPANY_INFO fetch = companyInfo.COMPANY_INFO.Select(c => c).FirstOrDefault();
+            COMPANY_INFO fetch = context.COMPANY_INFO.Select(c => c).FirstOrDefault();
 
             return fetch == null ? string.Empty : fetch.COMPANY_NAME;
         }
