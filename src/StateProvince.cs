@@ -148,9 +148,9 @@ namespace Employee_Attendance_Management {
             EAMEntities context = new EAMEntities();
             string result = String.Empty;
             // FirstOrDefault returns null when no name matches, and the result stays empty.
-            STATE_PROVINCE results = context.STATE_PROVINCE.Where(sp => sp.STATE_PROVINCE_NAME == stateProvName).FirstOrDefault();
+            STATE_PROVINCE stateProvince = context.STATE_PROVINCE.Where(sp => sp.STATE_PROVINCE_NAME == stateProvName).FirstOrDefault();
 
-            if (results != null) result = results.STATE_PROV_ABBR;          
+            if (stateProvince != null) result = stateProvince.STATE_PROV_ABBR;          
 
             return result;
         }
@@ -161,9 +161,9 @@ namespace Employee_Attendance_Management {
             string result = String.Empty;
             // When no abbreviation matches, the result stays empty; with several matches only the
             // first is used.
-            STATE_PROVINCE results = context.STATE_PROVINCE.Where(sp => sp.STATE_PROV_ABBR == stateProvAbbrv).FirstOrDefault();
+            STATE_PROVINCE stateProvince = context.STATE_PROVINCE.Where(sp => sp.STATE_PROV_ABBR == stateProvAbbrv).FirstOrDefault();
 
-            if (results != null) result = results.STATE_PROVINCE_NAME;            
+            if (stateProvince != null) result = stateProvince.STATE_PROVINCE_NAME;            
 
             return result;
         }
