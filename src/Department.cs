@@ -207,15 +207,15 @@ namespace Employee_Attendance_Management
             bool deptDuplicate = false;
 
             EAMEntities context = new EAMEntities();
-            var dName = (from d in context.DEPARTMENTs
+            var depts = (from d in context.DEPARTMENTs
                          where d.DEPARTMENT_NAME == deptName
                          select d).ToList();
             // Names are matched exactly as the database compares them.
-            if (dName.Count > 0)
+            if (depts.Count > 0)
             {
                 deptDuplicate = true;
             }
-            else if (dName.Count == 0)
+            else if (depts.Count == 0)
             {
                 deptDuplicate = false;
             }
