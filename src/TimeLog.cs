@@ -353,20 +353,20 @@ namespace Employee_Attendance_Management
                 TimeSpan ts = dateOut - dateIn;
 
                 // type casting to decimal value
-                decimal tot_days = Convert.ToDecimal(ts.TotalMinutes);
+                decimal tot_minutes = Convert.ToDecimal(ts.TotalMinutes);
 
                 // standard hours computation performed below
-                if ((tot_days > decHrsWorked) &&
-                    (late_grace_time >= (decLimit - (tot_days - decLunchBreak)))) // accumulate standard hours
+                if ((tot_minutes > decHrsWorked) &&
+                    (late_grace_time >= (decLimit - (tot_minutes - decLunchBreak)))) // accumulate standard hours
                 {
                     // The credit is stored in hours, not minutes, because this is the unscaled
-                    // department value. When tot_days does not exceed decHrsWorked, neither branch
+                    // department value. When tot_minutes does not exceed decHrsWorked, neither branch
                     // runs and the credit stays 0.
                     decStandardWorkDay = Convert.ToDecimal(Department.GetDept_StandarWorkDay_Hours(
                                                          PersonnelBO.Get_EmployeeDept(strUserId)));
                 }
-                else if ((tot_days > decHrsWorked) &&
-                         (late_grace_time < (decLimit - (tot_days - decLunchBreak)))) // zero value only
+                else if ((tot_minutes > decHrsWorked) &&
+                         (late_grace_time < (decLimit - (tot_minutes - decLunchBreak)))) // zero value only
                 {
                     decStandardWorkDay = new decimal(0);
                 }
@@ -556,7 +556,7 @@ namespace Employee_Attendance_Management
             
             try
             {
-                TIME_LOG tlog = context.TIME_LOG.Where(emply => emply.LOG_ID == logID).FirstOrDefault();
+                TIME_LOG tlog = context.TIME_LOG.Where(tl => tl.LOG_ID == logID).FirstOrDefault();
 
                 return tlog;
             }
@@ -746,8 +746,8 @@ namespace Employee_Attendance_Management
             if (fieldDecimal[0].Value == 0)
             { timelog.DeptStandard_WorkDayHours = new decimal(0); }
             else if (Convert.ToDecimal(fieldDecimal[0])
-                     >= -79228162514264337593543950335m && Convert.ToDecimal(fieldDecimal[0])
-                     <= 79228162514264337593543950335m)
+                     >= decimal.MinValue && Convert.ToDecimal(fieldDecimal[0])
+                     <= decimal.MaxValue)
             {
                 timelog.DeptStandard_WorkDayHours = fieldDecimal[0];
             }
@@ -757,17 +757,17 @@ namespace Employee_Attendance_Management
             if (fieldDecimal[1].Value == 0)
             { timelog.ExtraHours_Worked = new decimal(0); }
             else if (Convert.ToDecimal(fieldDecimal[1])
-                     >= -79228162514264337593543950335m && Convert.ToDecimal(fieldDecimal[1])
-                     <= 79228162514264337593543950335m)
+                     >= decimal.MinValue && Convert.ToDecimal(fieldDecimal[1])
+                     <= decimal.MaxValue)
             {
                 timelog.ExtraHours_Worked = fieldDecimal[1];
             }
 
             // field value for Absent Hours Approved
 
-            if (Convert.ToDecimal(fieldDecimal[2].Value)
-                    >= -79228162514264337593543950335m && Convert.ToDecimal(fieldDecimal[2].Value)
-                    <= 79228162514264337593543950335m)
+            if (fieldDecimal[2].Value
+                    >= decimal.MinValue && fieldDecimal[2].Value
+                    <= decimal.MaxValue)
             {
                 timelog.Absent_Hrs_Approved = fieldDecimal[2];
             }
