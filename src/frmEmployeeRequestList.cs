@@ -186,10 +186,9 @@ namespace Employee_Attendance_Management
             }
             DataGridViewRow row = this.dataGridView_EmployeeRequests.Rows[e.RowIndex];
 
-            string strRequestId = row.Cells[0].Value.ToString();
             // The static ID must be set before the approval form is opened, because that form
             // reads it.
-            frmEmployeeRequestApproval.strRequestId = strRequestId;
+            frmEmployeeRequestApproval.strRequestId = row.Cells[0].Value.ToString();
             clsInstantiateForms.FormEmployee_RequestApproval();
 
         }
