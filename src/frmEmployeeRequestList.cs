@@ -110,7 +110,7 @@ namespace Employee_Attendance_Management
             //Default Cell Stype.
             this.dataGridView_EmployeeRequests.Columns[0].DefaultCellStyle.ForeColor = Color.Blue;
             // Column 0 is styled like a link because clicking a row opens that request.
-            this.dataGridView_EmployeeRequests.Columns[0].DefaultCellStyle.Font = new Font("Segoe UI", (float)9, FontStyle.Bold | FontStyle.Underline);
+            this.dataGridView_EmployeeRequests.Columns[0].DefaultCellStyle.Font = new Font("Segoe UI", 9, FontStyle.Bold | FontStyle.Underline);
 
             //Assign Cell Width
             this.dataGridView_EmployeeRequests.Columns[0].Width = 100;
