@@ -113,8 +113,8 @@ namespace Employee_Attendance_Management
                 dataGridView_VacationFiscalPeriod.DataSource = null;
                 dataGridView_VacationFiscalPeriod.ColumnCount = 0;
 
-                EAMEntities entity = new EAMEntities();
-                var vfp = entity.VACATION_FISCAL_PERIOD.Select(vf => new Vacation_FiscalPeriod_TextRepresentations
+                EAMEntities context = new EAMEntities();
+                var vfp = context.VACATION_FISCAL_PERIOD.Select(vf => new Vacation_FiscalPeriod_TextRepresentations
                                                                     {
                                                                         FiscalStart = vf.VACATION_FISCAL_START,
                                                                         FiscalEnd = vf.VACATION_FISCAL_END,
