@@ -54,10 +54,10 @@ namespace Employee_Attendance_Management
                     // Entity Framework cannot build an entity type inside a LINQ to Entities
                     // query, so the columns are first fetched into an anonymous type and only
                     // turned into EMPLOYEE objects in memory after ToList.
-                    List<EMPLOYEE> employee = context.EMPLOYEEs.Where(e => (e.STATUS == "Active") && (e.DEPARTMENT == deptName))
+                    List<EMPLOYEE> employees = context.EMPLOYEEs.Where(e => (e.STATUS == "Active") && (e.DEPARTMENT == deptName))
                         .Select(e => new { e.LAST_NAME, e.FIRST_NAME, e.USER_ID, e.DEPARTMENT, e.PRESENCE }).ToList()
                         .Select(e => new EMPLOYEE { LAST_NAME = e.LAST_NAME, FIRST_NAME = e.FIRST_NAME, USER_ID = e.USER_ID, DEPARTMENT = e.DEPARTMENT, PRESENCE = e.PRESENCE }).ToList();
-                    foreach (EMPLOYEE emp in employee)
+                    foreach (EMPLOYEE emp in employees)
                     {
                         allEmployees_List.Add(new EmployeesPresence_TextRepresentations
                         {
