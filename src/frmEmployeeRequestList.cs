@@ -207,12 +207,12 @@ namespace Employee_Attendance_Management
             // site can be reached.
             if (NetworkInterface.GetIsNetworkAvailable())
             {
-                frmHelpFiles hpForm = frmHelpFiles.GetInstance();
-                hpForm.Url = "http://www.vendor-help.example/eam/help_files/Processing_Employee_Request.aspx";
+                frmHelpFiles helpForm = frmHelpFiles.GetInstance();
+                helpForm.Url = "http://www.vendor-help.example/eam/help_files/Processing_Employee_Request.aspx";
                 clsInstantiateForms.FormHelpFiles();
                 // The load handler is called directly so that an already open help form picks up
                 // the new Url.
-                hpForm.frmHelpFiles_Load(this, null);
+                helpForm.frmHelpFiles_Load(this, null);
             }
             else
             {
