@@ -74,7 +74,7 @@ namespace Employee_Attendance_Management
                  }).ToList();
 
             this.dataGridView_EmployeeRequests.DataSource = requestList;
-            SetDateGridView_DisplayProperties();
+            SetDataGridView_DisplayProperties();
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace Employee_Attendance_Management
             public string Status { get; set; }
         }
 
-        private void SetDateGridView_DisplayProperties()
+        private void SetDataGridView_DisplayProperties()
         {
             //Assign Header Title
             this.dataGridView_EmployeeRequests.Columns[0].HeaderText = "Request ID";

@@ -82,7 +82,7 @@ namespace Employee_Attendance_Management
             }
             // Styling runs after both branches so that global and department-limited lists look
             // the same.
-            this.SetDateGridView_DisplayProperties();
+            this.SetDataGridView_DisplayProperties();
             this.SetPresenceStatus_Cell_BG_Color();
         }
 
@@ -99,7 +99,7 @@ namespace Employee_Attendance_Management
             public string PRESENCE { get; set; }
         }
 
-        private void SetDateGridView_DisplayProperties()
+        private void SetDataGridView_DisplayProperties()
         {
             // Columns are addressed by index, so this must run after DataSource is set and assumes
             // at least five generated columns in the order above.
