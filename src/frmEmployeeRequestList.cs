@@ -74,7 +74,7 @@ namespace Employee_Attendance_Management
                  }).ToList();
 
             this.dataGridView_EmployeeRequests.DataSource = requestList;
-            SetDateGridView_DisplayProperties();
+            SetDataGridView_DisplayProperties();
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace Employee_Attendance_Management
             public string Status { get; set; }
         }
 
-        private void SetDateGridView_DisplayProperties()
+        private void SetDataGridView_DisplayProperties()
         {
             //Assign Header Title
             this.dataGridView_EmployeeRequests.Columns[0].HeaderText = "Request ID";
@@ -110,7 +110,7 @@ namespace Employee_Attendance_Management
             //Default Cell Stype.
             this.dataGridView_EmployeeRequests.Columns[0].DefaultCellStyle.ForeColor = Color.Blue;
             // Column 0 is styled like a link because clicking a row opens that request.
-            this.dataGridView_EmployeeRequests.Columns[0].DefaultCellStyle.Font = new Font("Segoe UI", (float)9, FontStyle.Bold | FontStyle.Underline);
+            this.dataGridView_EmployeeRequests.Columns[0].DefaultCellStyle.Font = new Font("Segoe UI", 9, FontStyle.Bold | FontStyle.Underline);
 
             //Assign Cell Width
             this.dataGridView_EmployeeRequests.Columns[0].Width = 100;
@@ -186,10 +186,9 @@ namespace Employee_Attendance_Management
             }
             DataGridViewRow row = this.dataGridView_EmployeeRequests.Rows[e.RowIndex];
 
-            string strRequestId = row.Cells[0].Value.ToString();
             // The static ID must be set before the approval form is opened, because that form
             // reads it.
-            frmEmployeeRequestApproval.strRequestId = strRequestId;
+            frmEmployeeRequestApproval.strRequestId = row.Cells[0].Value.ToString();
             clsInstantiateForms.FormEmployee_RequestApproval();
 
         }
@@ -208,12 +207,12 @@ namespace Employee_Attendance_Management
             // site can be reached.
             if (NetworkInterface.GetIsNetworkAvailable())
             {
-                frmHelpFiles hpForm = frmHelpFiles.GetInstance();
-                hpForm.Url = "http://www.vendor-help.example/eam/help_files/Processing_Employee_Request.aspx";
+                frmHelpFiles helpForm = frmHelpFiles.GetInstance();
+                helpForm.Url = "http://www.vendor-help.example/eam/help_files/Processing_Employee_Request.aspx";
                 clsInstantiateForms.FormHelpFiles();
                 // The load handler is called directly so that an already open help form picks up
                 // the new Url.
-                hpForm.frmHelpFiles_Load(this, null);
+                helpForm.frmHelpFiles_Load(this, null);
             }
             else
             {

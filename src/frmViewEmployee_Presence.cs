@@ -54,10 +54,10 @@ namespace Employee_Attendance_Management
                     // Entity Framework cannot build an entity type inside a LINQ to Entities
                     // query, so the columns are first fetched into an anonymous type and only
                     // turned into EMPLOYEE objects in memory after ToList.
-                    List<EMPLOYEE> employee = context.EMPLOYEEs.Where(e => (e.STATUS == "Active") && (e.DEPARTMENT == deptName))
+                    List<EMPLOYEE> employees = context.EMPLOYEEs.Where(e => (e.STATUS == "Active") && (e.DEPARTMENT == deptName))
                         .Select(e => new { e.LAST_NAME, e.FIRST_NAME, e.USER_ID, e.DEPARTMENT, e.PRESENCE }).ToList()
                         .Select(e => new EMPLOYEE { LAST_NAME = e.LAST_NAME, FIRST_NAME = e.FIRST_NAME, USER_ID = e.USER_ID, DEPARTMENT = e.DEPARTMENT, PRESENCE = e.PRESENCE }).ToList();
-                    foreach (EMPLOYEE emp in employee)
+                    foreach (EMPLOYEE emp in employees)
                     {
                         allEmployees_List.Add(new EmployeesPresence_TextRepresentations
                         {
@@ -82,7 +82,7 @@ namespace Employee_Attendance_Management
             }
             // Styling runs after both branches so that global and department-limited lists look
             // the same.
-            this.SetDateGridView_DisplayProperties();
+            this.SetDataGridView_DisplayProperties();
             this.SetPresenceStatus_Cell_BG_Color();
         }
 
@@ -99,7 +99,7 @@ namespace Employee_Attendance_Management
             public string PRESENCE { get; set; }
         }
 
-        private void SetDateGridView_DisplayProperties()
+        private void SetDataGridView_DisplayProperties()
         {
             // Columns are addressed by index, so this must run after DataSource is set and assumes
             // at least five generated columns in the order above.
