@@ -400,9 +400,9 @@ namespace Employee_Attendance_Management
             context = new EAMEntities();
 
             detailsList = (from rd in context.
-                      PERSONNEL_REQUEST_DETAILS
-                  where rd.REQUEST_ID == requestID
-                  select rd).ToList();
+                               PERSONNEL_REQUEST_DETAILS
+                           where rd.REQUEST_ID == requestID
+                           select rd).ToList();
 
                foreach (PERSONNEL_REQUEST_DETAILS detail in detailsList)
                    context.PERSONNEL_REQUEST_DETAILS.DeleteObject(detail);
@@ -424,8 +424,8 @@ namespace Employee_Attendance_Management
             context = new EAMEntities();
 
             detailsList = (from rd in context.PERSONNEL_REQUEST_DETAILS
-                  where rd.REQUEST_ID == requestID
-                  select rd).ToList();
+                           where rd.REQUEST_ID == requestID
+                           select rd).ToList();
 
             count = detailsList.Count;
 
@@ -444,17 +444,17 @@ namespace Employee_Attendance_Management
             try
             {
                 result = (from pr in context.PERSONNEL_REQUEST
-                                        where pr.USER_ID == employeeID
-                                        orderby pr.REQUEST_ID descending
-                                        select new
-                                        {
-                                            pr.REQUEST_ID,
-                                            pr.REQUEST_TYPE,
-                                            pr.DATE_REQUEST_SENT,
-                                            pr.APPROVED,
-                                            pr.STATUS
-                                        }                                      
-                                        );
+                          where pr.USER_ID == employeeID
+                          orderby pr.REQUEST_ID descending
+                          select new
+                          {
+                              pr.REQUEST_ID,
+                              pr.REQUEST_TYPE,
+                              pr.DATE_REQUEST_SENT,
+                              pr.APPROVED,
+                              pr.STATUS
+                          }                                      
+                          );
             }
             catch (Exception)
             {
